@@ -1,3 +1,4 @@
+using LibTLS;
 using System.Windows.Forms;
 using System.Threading;
 

@@ -6,8 +6,6 @@ using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
-using ExtensionsUtilities;
-using Global;
 
 namespace ObdeVik
 {

@@ -1,0 +1,25 @@
+// Replacement for the missing library OpenSSL.NET, written for this project. Only what the
+// callers use: Library.Init() and the namespace OpenSSL.Core.
+
+namespace OpenSSL
+{
+    public static class Library
+    {
+        /// <summary>
+        /// No-op stand-in: the TLS of LibTLS (SslStream) needs no library set-up.
+        /// </summary>
+        public static void Init()
+        {
+        }
+    }
+}
+
+namespace OpenSSL.Core
+{
+    /// <summary>
+    /// Keeps the namespace present so that "using OpenSSL.Core;" resolves.
+    /// </summary>
+    internal static class Placeholder
+    {
+    }
+}
