@@ -114,6 +114,7 @@ namespace ObdeVik.Tests
         /// <summary>Writes the LOGIN settings into settings.db, as the LOGIN view keeps them.</summary>
         public void Seed(string user = User)
         {
+            FileIO.CheckOrCreateDir(FileIO.PATH_STORE);
             var db = new SQLiteDatabase();
             db.Init(FileIO.PATH_STORE + "settings.db", true);
             db.SetSetting(colOptions.boxip, "127.0.0.1");
@@ -132,7 +133,6 @@ namespace ObdeVik.Tests
         /// <summary>Starts the program's main window the way Program does, and waits for LOGIN.</summary>
         public FMain Start()
         {
-            FileIO.CheckOrCreateDir(FileIO.PATH_STORE);
             FMain main = Run(() => { var f = new FMain(); f.Show(); return f; });
             Assert.True(WaitFor(() => Current(main) is UCLogIn));
             return main;
