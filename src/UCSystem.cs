@@ -1188,11 +1188,9 @@ namespace ObdeVik
                         {
                             parent.ids=XmlIO.GetIdList(parent.parent.tlsMgr.InContent,S_REFLECTION);
                             parent.currentListIndex=0;
-                            // With no switch profiles the chain jumps straight to GETTIME. In that
-                            // case no network profile is fetched and the file has no
-                            // network-profile node.
+                            // With no switch profiles the chain goes on with the network profile.
                             if (parent.ids.Count>0) Begin(Command.GETSWTPROFILE,"",parent.ids[0],"");
-                            else Begin(Command.GETTIME,"","","");
+                            else Begin(Command.GETNETPROFILE,"",S_HAN_CLS,"");
                         }
                         break;
                     case Command.GETSWTPROFILE:
