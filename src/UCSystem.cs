@@ -449,9 +449,9 @@ namespace ObdeVik
         /// <summary>
         /// Converts the relay-status entries of the last reply into a relay-switch-all element, one
         /// child per relay named by relayName. relayName must be a valid XML element name, or the
-        /// InnerXml assignment throws. infinite "true" becomes duration "inf", anything else an
-        /// empty duration. A relay whose fields are missing or unparsable is reported and left out,
-        /// and the rest still go in.
+        /// InnerXml assignment throws. infinite "true" becomes duration "inf", anything else
+        /// endTime - activationTime in seconds; the activation delay is 0s. A relay whose fields
+        /// are missing or unparsable is reported and left out, and the rest still go in.
         /// </summary>
         private string ExtractRelaySwitchAll()
         {
@@ -478,10 +478,10 @@ namespace ObdeVik
                     // date and time.
                     DateTime actTimeLocal=DateTime.Parse(activationTime.Replace('T',' ').Replace('Z',' '));
                     DateTime endTimeLocal=DateTime.Parse(endTime.Replace('T',' ').Replace('Z',' '));
-                    string duration=(endTimeLocal.ToFileTime()-actTimeLocal.ToFileTime()).ToString();
+                    string duration=((long)(endTimeLocal-actTimeLocal).TotalSeconds).ToString();
 
                     //Fill values in xml object
-                    sbRelayAll.Append("<"+name+" activationDelay=\""+duration+"s\" duration=\""+inf+
+                    sbRelayAll.Append("<"+name+" activationDelay=\"0s\" duration=\""+(inf!=""?inf:duration+"s")+
                                       "\" priority=\""+priority+"\" state=\""+command+"\" />");
 
                 }

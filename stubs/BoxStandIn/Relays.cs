@@ -100,8 +100,7 @@ namespace BoxStandIn
         private XElement SwitchState(Order o)
         {
             string start = BoxUtc(o.Start).ToString("yyyy-MM-ddTHH:mm:ss", IC) + "Z";
-            // An order without end shows its activation time as endTime, so that the tool's
-            // CONFIG DOWNLOAD (which takes endTime - activationTime) reads a delay of 0.
+            // An order without end shows its activation time as endTime.
             string end = o.End != null ? BoxUtc(o.End.Value).ToString("yyyy-MM-ddTHH:mm:ss", IC) + "Z" : start;
             return E("relay-switchstate",
                 E("relayCommand", o.Command),
