@@ -141,6 +141,10 @@ namespace ObdeVik.Tests
                 XElement cfg = Download(main, "cfg2.xml");
                 Leaf(cfg, "network-profile", "ip4").Value = "192.168.168.42";
                 Leaf(cfg, "relay-profile", "description").Value = "edited relay";
+                XElement s1 = Leaf(cfg, "relay-switch-all", "relay_s1");
+                s1.SetAttributeValue("state", "on");
+                s1.SetAttributeValue("priority", "5");
+                s1.SetAttributeValue("duration", "1h");
                 string path = Path.Combine(h.Home, "cfg2-edited.xml");
                 cfg.Document.Save(path);
                 Click(main, "B_Upload");
@@ -150,6 +154,10 @@ namespace ObdeVik.Tests
                 XElement back = Download(main, "cfg3.xml");
                 Assert.Equal("192.168.168.42", Leaf(back, "network-profile", "ip4").Value);
                 Assert.Equal("edited relay", Leaf(back, "relay-profile", "description").Value);
+                Assert.Equal("on", Leaf(back, "status", "relays.relay_s1").Value);
+                // The order downloaded again is the one uploaded: on at once, for an hour.
+                XElement order = Leaf(back, "relay-switch-all", "relay_s1");
+                Assert.Equal("on 5 0s 3600s", string.Join(" ", new[] { "state", "priority", "activationDelay", "duration" }.Select(a => (string)order.Attribute(a))));
             }
             finally { h.Close(main); }
         }
