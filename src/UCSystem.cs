@@ -449,9 +449,9 @@ namespace ObdeVik
         /// <summary>
         /// Converts the relay-status entries of the last reply into a relay-switch-all element, one
         /// child per relay named by relayName. relayName must be a valid XML element name, or the
-        /// InnerXml assignment throws. infinite "true" becomes duration "inf", anything else an
-        /// empty duration. A relay whose fields are missing or unparsable is reported and left out,
-        /// and the rest still go in.
+        /// InnerXml assignment throws. infinite "true" becomes duration "inf", anything else
+        /// endTime - activationTime in seconds; the activation delay is 0s. A relay whose fields
+        /// are missing or unparsable is reported and left out, and the rest still go in.
         /// </summary>
         private string ExtractRelaySwitchAll()
         {
@@ -478,10 +478,10 @@ namespace ObdeVik
                     // date and time.
                     DateTime actTimeLocal=DateTime.Parse(activationTime.Replace('T',' ').Replace('Z',' '));
                     DateTime endTimeLocal=DateTime.Parse(endTime.Replace('T',' ').Replace('Z',' '));
-                    string duration=(endTimeLocal.ToFileTime()-actTimeLocal.ToFileTime()).ToString();
+                    string duration=((long)(endTimeLocal-actTimeLocal).TotalSeconds).ToString();
 
                     //Fill values in xml object
-                    sbRelayAll.Append("<"+name+" activationDelay=\""+duration+"s\" duration=\""+inf+
+                    sbRelayAll.Append("<"+name+" activationDelay=\"0s\" duration=\""+(inf!=""?inf:duration+"s")+
                                       "\" priority=\""+priority+"\" state=\""+command+"\" />");
 
                 }
@@ -1188,11 +1188,9 @@ namespace ObdeVik
                         {
                             parent.ids=XmlIO.GetIdList(parent.parent.tlsMgr.InContent,S_REFLECTION);
                             parent.currentListIndex=0;
-                            // With no switch profiles the chain jumps straight to GETTIME. In that
-                            // case no network profile is fetched and the file has no
-                            // network-profile node.
+                            // With no switch profiles the chain goes on with the network profile.
                             if (parent.ids.Count>0) Begin(Command.GETSWTPROFILE,"",parent.ids[0],"");
-                            else Begin(Command.GETTIME,"","","");
+                            else Begin(Command.GETNETPROFILE,"",S_HAN_CLS,"");
                         }
                         break;
                     case Command.GETSWTPROFILE:
