@@ -193,8 +193,9 @@ namespace ObdeVik
 
         private void B_Save_Click( object sender,EventArgs e )
         {
-            // For a new role the target name is the typed name. Otherwise a list item must be
-            // selected, because SelectedItem is dereferenced.
+            if ( !isNewRole && LB_Roles.SelectedItem == null )
+                return;
+            // For a new role the target name is the typed name, otherwise the selected list item.
             reqMgr.Begin( Request.Command.SETROLE,BuildXml(),isNewRole ? TB_Rolename.Text : LB_Roles.SelectedItem.ToString(),"" );
         }
 

@@ -15,6 +15,7 @@ namespace ObdeVik.Tests
         {
             h.Seed();
             FMain main = h.Login();
+            h.Idle(main);
             try
             {
                 h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuInputs").PerformClick());

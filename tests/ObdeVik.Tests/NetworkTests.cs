@@ -18,6 +18,7 @@ namespace ObdeVik.Tests
         {
             h.Seed();
             FMain main = h.Login();
+            h.Idle(main);
             try
             {
                 UserControl net = Open(main);

@@ -15,6 +15,7 @@ namespace ObdeVik.Tests
         {
             Seed(fullAccessUser: true, fullAccessRole: false);
             FMain main = h.Login();
+            h.Idle(main);
             try
             {
                 UserControl uc = Open(main, "MenuProfileUser", "B_GetUsers");
@@ -70,6 +71,7 @@ namespace ObdeVik.Tests
 
             Seed(fullAccessUser: false, fullAccessRole: true);
             main = h.Login();
+            h.Idle(main);
             try
             {
                 Assert.True(h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuProfileRole").Available));
@@ -97,6 +99,8 @@ namespace ObdeVik.Tests
                     Harness.Find<TextBox>(uc, "TB_Description").Text = "Edited role";
                     Harness.Find<CheckBox>(uc, "CHB_Exclusive3").Checked = true;
                 });
+                Save(main, uc);
+                // The list was fetched again and has no selection: a second SAVE must not fail.
                 Save(main, uc);
                 Load(main, list, "tester");
                 Assert.Equal("Edited role", h.Run(() => Harness.Find<TextBox>(uc, "TB_Description").Text));
