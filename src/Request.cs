@@ -226,6 +226,8 @@ namespace ObdeVik
         }
         public void End(bool timeout = false)
         {
+            // Re-enabled before the callbacks, so that a request they chain keeps it disabled.
+            main.MenuLeiste.Enabled = true;
             // On timeout the reply code is not checked, and only OnTimeout runs.
             if (timeout)
             {
@@ -245,7 +247,6 @@ namespace ObdeVik
                     OnFailed();
                 }
             }
-            main.MenuLeiste.Enabled = true;
         }
         /// <summary>
         /// Example: GETLOGBYCOUNT with an empty subject and filter "10" gives "GET
