@@ -150,7 +150,7 @@ namespace ObdeVik
 
         /// <summary>
         /// Saves everything except the password, which is never stored by this control. This runs
-        /// on Leave.
+        /// on Leave and on CONNECT.
         /// </summary>
         public void OnClose()
         {
@@ -218,6 +218,7 @@ namespace ObdeVik
             string port = RB_ConnectMode1.Checked ? TB_BoxPort.Text : TB_SMGWPort.Text;
 
             parent.tlsMgr.IsServerMode = IsServerMode;
+            OnClose();
             parent.tlsMgr.Connect(cert, key, address.ToString(), port);
         }
 

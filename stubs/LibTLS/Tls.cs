@@ -182,7 +182,7 @@ namespace LibTLS
                     if (gen != this.generation)
                         return;
                     this.Connected = false;
-                    Log(reason, MessageBoxIcon.Information);
+                    Log(reason, MessageBoxIcon.Error);
                     OnConnectionFeedback(reason);
                 });
             }
