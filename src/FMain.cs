@@ -399,9 +399,11 @@ namespace ObdeVik
 
         private void B_Exit_Click(object sender, EventArgs e)
         {
-            // Aborts from the user side: the panel is hidden and the timeout countdown stops.
+            // Aborts from the user side: the panel is hidden, the timeout countdown stops and the
+            // menu is usable again.
             this.P_Progress.Visible = false;
             this.tlsMgr.StopTLSTimer();
+            this.MenuLeiste.Enabled = true;
         }
 
         private void pConnection_Click(object sender, EventArgs e)
