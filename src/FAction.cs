@@ -195,7 +195,7 @@ namespace ObdeVik
         public string Priority { get { return NU_Priority.Value.ToString(); } }
 
         ///<summary>Action type either a command or percentage.</summary>
-        public string ActionType { get { if (CB_State.Visible) return CB_State.Text; else return NU_PStep.Value.ToString(); } }
+        public string ActionType { get { if (!CB_RelayName.Text.StartsWith("power")) return CB_State.Text; else return NU_PStep.Value.ToString(); } }
 
         ///<summary>Duration of the action in seconds.</summary>
         public string Duration { get { return GetCombinedValue(NU_Duration, CB_Duration); } }
@@ -275,7 +275,8 @@ namespace ObdeVik
             CB_MonthBetween2.SelectedItem = CB_MonthBetween2.Items[CB_MonthBetween2.Items.Count - 1];
 
             // Selecting a relay raises CB_RelayName_SelectedIndexChanged, which decides whether
-            // CB_State or NU_PStep is visible. ActionType reads whichever one is visible.
+            // CB_State or NU_PStep is visible. ActionType reads the one that fits the relay name,
+            // as the dialog is no longer visible when the caller reads it.
             CB_RelayName.Text = _relay.ToLower();
 
             string state = _state.ToLower();
@@ -638,7 +639,10 @@ namespace ObdeVik
                 for (int i = 0; i < iNUM_NEXT; i++)
                 {
                     while (!lMin.Contains(d.Minute)) d = d.AddMinutes(1);
-                    while (!lHour.Contains(d.Hour)) d = d.AddHours(1);
+                    // A later hour starts at its first listed minute.
+                    while (!lHour.Contains(d.Hour)) d = d.AddMinutes(60 - d.Minute);
+                    while (!lMin.Contains(d.Minute)) d = d.AddMinutes(1);
+                    DateTime day = d.Date;
 
                     // Stepping days can cross into a month that is not listed, so the month check
                     // repeats until both agree.
@@ -647,8 +651,8 @@ namespace ObdeVik
                         // check if month matches
                         if (!lMonth.Contains(d.Month))
                         {
-                            // A month mismatch jumps to day 1 of the next month and keeps the time
-                            // of day.
+                            // A month mismatch jumps to day 1 of the next month; the time of day
+                            // is set below.
                             d = d.AddMonths(1);
                             d = d.AddDays(-1 * (d.Day - 1));
                         }
@@ -676,6 +680,14 @@ namespace ObdeVik
                                 d = d.AddDays(1);
 
                     } while (!lMonth.Contains(d.Month)); // stay in loop until month fits
+
+                    // A later day starts at its first listed hour and minute.
+                    if (d.Date != day)
+                    {
+                        d = d.Date;
+                        while (!lHour.Contains(d.Hour)) d = d.AddHours(1);
+                        while (!lMin.Contains(d.Minute)) d = d.AddMinutes(1);
+                    }
 
                     // print show corresponding weekday, date and time
                     sD = d.DayOfWeek.ToString();
