@@ -316,6 +316,9 @@ namespace ObdeVik
         }
         private void CB_SWT_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // A view the menu has replaced sends nothing: under Mono its box still selects on
+            // losing focus, and the reply would go to the view now shown.
+            if (Parent == null) return;
             // The body stays disabled until ShowProfile runs on the reply.
             P_Body.Enabled = false;
             reqMgr.Begin(Request.Command.GETSWTPROFILE, "", CB_SWT.Text, "");
