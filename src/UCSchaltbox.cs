@@ -186,6 +186,9 @@ namespace ObdeVik
 			// Stopped during the request and restarted only while the poll box is checked, so
 			// unchecking it ends polling after the current tick.
 			pollTimer.Stop();
+			// Under Mono no Leave comes when the menu replaces the view, so polling ends here.
+			if (Parent == null)
+				return;
 			reqMgr.Begin(Request.Command.GETRELAYSTATUSALL, "", "");
 			if (DTP_Poll.Checked)
 				pollTimer.Start();

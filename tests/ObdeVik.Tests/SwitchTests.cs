@@ -103,8 +103,10 @@ namespace ObdeVik.Tests
                     dtp.Value = dtp.Value.AddSeconds(1);
                 });
                 Assert.True(h.WaitFor(() => reads() >= before + 3, 9000), "polls: " + (reads() - before));
-                h.Run(() => Harness.Find<DateTimePicker>(v, "DTP_Poll").Checked = false);
-                Assert.True(h.WaitFor(() => !Harness.Field<Timer>(v, "pollTimer").Enabled && main.MenuLeiste.Enabled));
+                // Another view ends the polling.
+                h.Idle(main);
+                h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuSystem").PerformClick());
+                Assert.True(h.WaitFor(() => !Harness.Field<Timer>(v, "pollTimer").Enabled, 5000));
             }
             finally { h.Close(main); }
         }
