@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ObdeVik.Tests
+{
+    [Collection("app")]
+    public class SwitchTableTests
+    {
+        readonly Harness h;
+        public SwitchTableTests(Harness h) { this.h = h; }
+
+        /// <summary>Opens Switch-Table and waits for the list of tables.</summary>
+        UserControl Open(FMain main)
+        {
+            h.Idle(main);
+            UserControl old = h.Current(main);
+            h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuActionHandler").PerformClick());
+            Assert.True(h.WaitFor(() => h.Current(main) is UCAction && h.Current(main) != old));
+            Assert.Equal("OK 200", h.Idle(main));
+            return h.Current(main);
+        }
+
+        static DataGridView Grid(UserControl v) => Harness.Find<DataGridView>(v, "DGV");
+
+        /// <summary>The grid rows, cells joined by "|" (without the EDIT column).</summary>
+        string[] Rows(UserControl v) => h.Run(() => Grid(v).Rows.Cast<DataGridViewRow>()
+            .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(11).Select(c => "" + c.Value))).ToArray());
+
+        void Click(UserControl v, string button) => h.Run(() => Harness.Find<Button>(v, button).PerformClick());
+
+        void Select(UserControl v, int row) => h.Run(() =>
+        {
+            Grid(v).ClearSelection();
+            Grid(v).CurrentCell = Grid(v)[1, row];
+            Grid(v).Rows[row].Selected = true;
+        });
+
+        /// <summary>Clicks EDIT of the row, lets fill set up the time-schedule dialog, and presses OK.</summary>
+        void Edit(UserControl v, int row, Action<Form> fill)
+        {
+            h.Post(() =>
+            {
+                DataGridView g = Grid(v);
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["colEdit"].Index, row) });
+            });
+            Form f = null;
+            Assert.True(h.WaitFor(() => (f = Application.OpenForms.OfType<FAction>().FirstOrDefault(x => x.Visible)) != null));
+            h.Run(() => fill(f));
+            h.Run(() => Harness.Find<Button>(f, "B_OK").PerformClick());
+            Assert.True(h.WaitFor(() => !Application.OpenForms.OfType<FAction>().Any()));
+        }
+
+        /// <summary>The first time from now on (to the minute) that matches.</summary>
+        static DateTime Next(Func<DateTime, bool> match)
+        {
+            DateTime d = DateTime.Now;
+            d = d.AddSeconds(-d.Second).AddMilliseconds(-d.Millisecond);
+            while (!match(d)) d = d.AddMinutes(1);
+            return d;
+        }
+
+        static string Line(DateTime d) => d.DayOfWeek + " " + d.ToString("yyyy-MM-dd HH:mm");
+
+        [Fact]
+        public void NewTableEditedAndSavedLoadsAgain()
+        {
+            h.Seed();
+            FMain main = h.Login();
+            try
+            {
+                UserControl v = Open(main);
+                Click(v, "B_NEW");
+                Click(v, "B_Add");
+                Assert.Equal(2, Rows(v).Length);
+                string id = h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Text);
+                Assert.StartsWith("NewProfile-", id);
+                string preview = null;
+                Edit(v, 1, f =>
+                {
+                    Harness.Find<Button>(f, "B_TB_CRON").PerformClick();
+                    Harness.Find<ComboBox>(f, "CB_RelayName").SelectedItem = "relay_w1";
+                    Harness.Find<ComboBox>(f, "CB_State").SelectedItem = "off";
+                    Harness.Find<NumericUpDown>(f, "NU_Priority").Value = 2;
+                    Harness.Find<ComboBox>(f, "CB_Duration").SelectedItem = "minutes";
+                    Harness.Find<NumericUpDown>(f, "NU_Duration").Value = 30;
+                    Harness.Find<ComboBox>(f, "CB_Delay").SelectedItem = "seconds";
+                    Harness.Find<NumericUpDown>(f, "NU_Delay").Value = 5;
+                    Harness.Find<TextBox>(f, "TB_Min").Text = "0/15";
+                    Harness.Find<TextBox>(f, "TB_Hour").Text = "8-17";
+                    Harness.Find<TextBox>(f, "TB_Weekday").Text = "1-5";
+                    preview = Harness.Find<RichTextBox>(f, "RTB").Text;
+                });
+                Assert.StartsWith(Line(Next(d => d.Minute % 15 == 0 && d.Hour >= 8 && d.Hour <= 17 && d.DayOfWeek >= DayOfWeek.Monday && d.DayOfWeek <= DayOfWeek.Friday)) + "\n", preview);
+                Assert.Equal(new[] { "1|1|relay_s1|on|inf||*|*|*|*|*", "2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5" }, Rows(v));
+                Select(v, 1);
+                Click(v, "B_Copy");
+                Select(v, 0);
+                Click(v, "B_Remove");
+                Assert.Equal(new[] { "1|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5", "2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5" }, Rows(v));
+                h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text = "week days");
+                string[] saved = Rows(v);
+                Click(v, "B_SET");
+                Assert.Equal("OK 201", h.Idle(main));
+
+                v = Open(main);
+                h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").SelectedItem = id);
+                Assert.Equal("OK 200", h.Idle(main));
+                Assert.Equal(saved, Rows(v));
+                Assert.Equal("week days", h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text));
+            }
+            finally { h.Close(main); }
+        }
+
+        [Fact]
+        public void EditInSimpleModeTakesTheDates()
+        {
+            h.Seed();
+            FMain main = h.Login();
+            try
+            {
+                UserControl v = Open(main);
+                Click(v, "B_NEW");
+                DateTime from = DateTime.Today.AddDays(2).AddHours(6).AddMinutes(45);
+                string preview = null;
+                Edit(v, 0, f =>
+                {
+                    Harness.Find<Button>(f, "B_TB_SIMPLE").PerformClick();
+                    Harness.Find<DateTimePicker>(f, "DTP_From").Value = from;
+                    Harness.Find<DateTimePicker>(f, "DTP_To").Value = from.AddMinutes(90);
+                    preview = Harness.Find<RichTextBox>(f, "RTB").Text;
+                });
+                Assert.StartsWith(Line(from) + "\n", preview);
+                Assert.Equal(new[] { "1|1|relay_s1|on|90m||45|6|" + from.Day + "|" + from.Month + "|*" }, Rows(v));
+            }
+            finally { h.Close(main); }
+        }
+
+        [Fact]
+        public void DeleteRemovesTableFromBox()
+        {
+            h.Seed();
+            FMain main = h.Login();
+            try
+            {
+                UserControl v = Open(main);
+                Click(v, "B_NEW");
+                string id = h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Text);
+                Click(v, "B_SET");
+                Assert.Equal("OK 201", h.Idle(main));
+                v = Open(main);
+                h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").SelectedItem = id);
+                Assert.Equal("OK 200", h.Idle(main));
+                Click(v, "B_DELETE");
+                Assert.Equal("OK 200", h.Idle(main));
+                Assert.Empty(Rows(v));
+                v = Open(main);
+                Assert.DoesNotContain(id, h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Items.Cast<string>().ToArray()));
+            }
+            finally { h.Close(main); }
+        }
+
+        [Fact]
+        public void SaveViewWritesCsv()
+        {
+            h.Seed();
+            FMain main = h.Login();
+            try
+            {
+                UserControl v = Open(main);
+                Click(v, "B_NEW");
+                string id = h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Text);
+                string csv = SwitchTests.SaveView(h, main);
+                Assert.Contains("CB_SWT;" + id + "\r\n", csv);
+                Assert.Contains("INDEX;PRIORITY;RELAY-NAME;ACTION-TYPE;DURATION;ACT.-DELAY;MINUTES;HOURS;DAYS;MONTHS;WEEKDAYS;EDIT\r\n1;1;relay_s1;on;inf;;*;*;*;*;*;!\r\n", csv);
+            }
+            finally { h.Close(main); }
+        }
+    }
+}
