@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -686,8 +687,9 @@ namespace ObdeVik
 		{
 			// Sizes the grid to its content. Column widths sum to 770 here, giving 773. The +28
 			// covers the 25 px header row plus borders.
-			int cw = DGV.Columns.GetColumnsWidth(DataGridViewElementStates.None) + 3;
-			int ch = DGV.Rows.GetRowsHeight(DataGridViewElementStates.None) + 28;
+			// Summed here, as Mono's GetColumnsWidth gives 0 and its GetRowsHeight(None) too.
+			int cw = DGV.Columns.Cast<DataGridViewColumn>().Sum(c => c.Width) + 3;
+			int ch = DGV.Rows.Cast<DataGridViewRow>().Sum(r => r.Height) + 28;
 			// When the rows exceed the panel, height is capped 18 px short of it and width grows
 			// by 18 for the vertical scroll bar.
 			if (ch > P_Tasks.Height - 18) {

@@ -49,6 +49,8 @@ namespace ObdeVik.Tests
             {
                 UserControl v = Open(main);
                 Assert.Contains("relay_s2 actualState off 0", Rows(v));
+                // The grid is sized to show its rows.
+                Assert.True(h.Run(() => Harness.Find<DataGridView>(v, "DGV").Height) > 4 * 20);
                 h.Run(() => Harness.Find<TrackBar>(v, "RELAY_2").Value = 1);
                 Assert.Equal("OK 200", h.Idle(main));
                 Assert.Equal(Color.LimeGreen, Lamp(v, 2));
