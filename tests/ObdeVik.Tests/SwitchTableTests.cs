@@ -38,20 +38,22 @@ namespace ObdeVik.Tests
             Grid(v).Rows[row].Selected = true;
         });
 
-        /// <summary>Clicks EDIT of the row, lets fill set up the time-schedule dialog, and presses OK.</summary>
+        /// <summary>Clicks EDIT of the row, lets fill set up the time-schedule dialog, presses OK and waits for the click to end.</summary>
         void Edit(UserControl v, int row, Action<Form> fill)
         {
+            bool done = false;
             h.Post(() =>
             {
                 DataGridView g = Grid(v);
                 typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["colEdit"].Index, row) });
+                done = true;
             });
             Form f = null;
             Assert.True(h.WaitFor(() => (f = Application.OpenForms.OfType<FAction>().FirstOrDefault(x => x.Visible)) != null));
             h.Run(() => fill(f));
             h.Run(() => Harness.Find<Button>(f, "B_OK").PerformClick());
-            Assert.True(h.WaitFor(() => !Application.OpenForms.OfType<FAction>().Any()));
+            Assert.True(h.WaitFor(() => done));
         }
 
         /// <summary>The first time from now on (to the minute) that matches.</summary>
