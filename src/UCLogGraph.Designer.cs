@@ -42,7 +42,7 @@ namespace ObdeVik
             this.CB_Domain = new System.Windows.Forms.ComboBox();
             this.L_Domain = new System.Windows.Forms.Label();
             this.P_Body = new System.Windows.Forms.Panel();
-            this.CH_Graph = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.P_Graph = new System.Windows.Forms.Panel();
             this.P_Head.SuspendLayout();
             this.P_Menu.SuspendLayout();
             this.P_Range.SuspendLayout();
@@ -222,7 +222,7 @@ namespace ObdeVik
             // 
             this.P_Body.BackgroundImage = global::ObdeVik.Properties.Resources.BodyVerlauf;
             this.P_Body.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.P_Body.Controls.Add(this.CH_Graph);
+            this.P_Body.Controls.Add(this.P_Graph);
             this.P_Body.Dock = System.Windows.Forms.DockStyle.Fill;
             this.P_Body.Location = new System.Drawing.Point(0, 60);
             this.P_Body.Name = "P_Body";
@@ -230,13 +230,16 @@ namespace ObdeVik
             this.P_Body.Size = new System.Drawing.Size(1000, 430);
             this.P_Body.TabIndex = 20;
             // 
-            // CH_Graph
+            // P_Graph
             // 
-            this.CH_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.CH_Graph.Location = new System.Drawing.Point(5, 5);
-            this.CH_Graph.Name = "CH_Graph";
-            this.CH_Graph.Size = new System.Drawing.Size(990, 420);
-            this.CH_Graph.TabIndex = 21;
+            this.P_Graph.BackColor = System.Drawing.Color.White;
+            this.P_Graph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.P_Graph.Location = new System.Drawing.Point(5, 5);
+            this.P_Graph.Name = "P_Graph";
+            this.P_Graph.Size = new System.Drawing.Size(990, 420);
+            this.P_Graph.TabIndex = 21;
+            this.P_Graph.Paint += new System.Windows.Forms.PaintEventHandler(this.P_Graph_Paint);
+            this.P_Graph.Resize += new System.EventHandler(this.P_Graph_Resize);
             // 
             // UCLogGraph
             // 
@@ -273,6 +276,6 @@ namespace ObdeVik
         private System.Windows.Forms.CheckBox CHB_To;
         private System.Windows.Forms.DateTimePicker DTP_To;
         private System.Windows.Forms.Panel P_Body;
-        private System.Windows.Forms.DataVisualization.Charting.Chart CH_Graph;
+        private System.Windows.Forms.Panel P_Graph;
     }
 }

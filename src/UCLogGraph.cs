@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace ObdeVik
 {
@@ -20,18 +20,17 @@ namespace ObdeVik
         /// </summary>
         private bool isSettingRange;
         /// <summary>
-        /// False where the Chart is not implemented (Mono ships it as a stub whose ChartAreas.Add
-        /// and Series.Add throw NotImplementedException); the view then lists and selects but
-        /// draws nothing.
+        /// The drawn lines: name → its (time, value) points in time order. P_Graph_Paint draws
+        /// them.
         /// </summary>
-        private bool canDraw;
+        private Dictionary<string, List<KeyValuePair<DateTime, double>>> lines = new Dictionary<string, List<KeyValuePair<DateTime, double>>>();
+        private static readonly Color[] COLORS = { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Brown, Color.Magenta, Color.Teal, Color.Olive, Color.Gray };
 
         public UCLogGraph(FMain _parent)
         {
             parent = _parent;
             InitializeComponent();
             ExtControl.DoubleBufferRecursive(this, true);
-            SetupChart();
             ExtComboBox.AddItemsFromList(CB_Domain, parent.dataDB.GetLogDomains());
             CB_Range.SelectedItem = "all";
         }
@@ -51,38 +50,15 @@ namespace ObdeVik
         }
 
         /// <summary>
-        /// Gives the chart its area with a time axis and its legend.
-        /// </summary>
-        void SetupChart()
-        {
-            try
-            {
-                ChartArea area = new ChartArea("ChartArea1");
-                area.AxisX.LabelStyle.Format = "yyyy-MM-dd HH:mm";
-                CH_Graph.ChartAreas.Add(area);
-                CH_Graph.Legends.Add(new Legend("Legend1"));
-                canDraw = true;
-            }
-            catch (Exception e) when (e is NotImplementedException || e is NullReferenceException)
-            {
-                canDraw = false;
-            }
-        }
-
-        /// <summary>
         /// Draws the chosen domain in the chosen range. Values that are no numbers are left out;
         /// names beyond the maxseries setting get no line.
         /// </summary>
         void Draw()
         {
-            CH_Graph.Series.Clear();
+            lines.Clear();
+            P_Graph.Invalidate();
             if (string.IsNullOrEmpty(CB_Domain.Text))
                 return;
-            if (!canDraw)
-            {
-                parent.Status("the graph can't be drawn: the chart is not implemented on this runtime");
-                return;
-            }
             DateTime? from = null, to = null;
             if (CHB_From.Checked)
                 from = DTP_From.Value;
@@ -90,7 +66,6 @@ namespace ObdeVik
                 to = DTP_To.Value;
             DataTable table = parent.dataDB.GetLogEntries(CB_Domain.Text, from, to);
             long maxSeries = parent.systemDB.GetLongSetting(colOptions.maxseries);
-            Dictionary<string, Series> series = new Dictionary<string, Series>();
             bool isCut = false;
             foreach (DataRow row in table.Rows)
             {
@@ -98,24 +73,92 @@ namespace ObdeVik
                 if (!double.TryParse(Convert.ToString(row["value"]), NumberStyles.Float, CultureInfo.InvariantCulture, out value))
                     continue;
                 string name = Convert.ToString(row["name"]);
-                Series s;
-                if (!series.TryGetValue(name, out s))
+                List<KeyValuePair<DateTime, double>> points;
+                if (!lines.TryGetValue(name, out points))
                 {
-                    if (series.Count >= maxSeries)
+                    if (lines.Count >= maxSeries)
                     {
                         isCut = true;
                         continue;
                     }
-                    s = new Series(name);
-                    s.ChartType = SeriesChartType.Line;
-                    s.XValueType = ChartValueType.DateTime;
-                    series.Add(name, s);
-                    CH_Graph.Series.Add(s);
+                    points = new List<KeyValuePair<DateTime, double>>();
+                    lines.Add(name, points);
                 }
-                s.Points.AddXY((DateTime)row["time"], value);
+                points.Add(new KeyValuePair<DateTime, double>((DateTime)row["time"], value));
             }
             if (isCut)
                 parent.Status("only the first " + maxSeries + " names are drawn (max series)");
+        }
+
+        /// <summary>
+        /// Draws the time axis, the value axis, one polyline a name in its own colour and a legend
+        /// of the names.
+        /// </summary>
+        private void P_Graph_Paint(object sender, PaintEventArgs e)
+        {
+            if (lines.Count == 0)
+                return;
+            DateTime tMin = DateTime.MaxValue, tMax = DateTime.MinValue;
+            double vMin = double.MaxValue, vMax = double.MinValue;
+            foreach (List<KeyValuePair<DateTime, double>> points in lines.Values)
+            {
+                foreach (KeyValuePair<DateTime, double> p in points)
+                {
+                    if (p.Key < tMin) tMin = p.Key;
+                    if (p.Key > tMax) tMax = p.Key;
+                    if (p.Value < vMin) vMin = p.Value;
+                    if (p.Value > vMax) vMax = p.Value;
+                }
+            }
+            // A single time or value still gets an axis of some length.
+            if (tMax == tMin)
+                tMax = tMin.AddMinutes(1);
+            if (vMax == vMin)
+                vMax = vMin + 1;
+
+            Graphics g = e.Graphics;
+            Font font = this.Font;
+            Rectangle area = new Rectangle(60, 10, P_Graph.Width - 60 - 170, P_Graph.Height - 10 - 40);
+            if (area.Width < 10 || area.Height < 10)
+                return;
+            g.DrawLine(Pens.Black, area.Left, area.Bottom, area.Right, area.Bottom);
+            g.DrawLine(Pens.Black, area.Left, area.Top, area.Left, area.Bottom);
+            g.DrawString(vMax.ToString(CultureInfo.InvariantCulture), font, Brushes.Black, 2, area.Top);
+            g.DrawString(vMin.ToString(CultureInfo.InvariantCulture), font, Brushes.Black, 2, area.Bottom - font.Height);
+            g.DrawString(tMin.ToString(UCLogTable.TIME_FORMAT, CultureInfo.InvariantCulture), font, Brushes.Black, area.Left, area.Bottom + 4);
+            string last = tMax.ToString(UCLogTable.TIME_FORMAT, CultureInfo.InvariantCulture);
+            g.DrawString(last, font, Brushes.Black, area.Right - g.MeasureString(last, font).Width, area.Bottom + 4);
+
+            double tSpan = (tMax - tMin).TotalSeconds, vSpan = vMax - vMin;
+            int i = 0;
+            foreach (KeyValuePair<string, List<KeyValuePair<DateTime, double>>> line in lines)
+            {
+                Color color = COLORS[i % COLORS.Length];
+                List<PointF> pts = new List<PointF>();
+                foreach (KeyValuePair<DateTime, double> p in line.Value)
+                {
+                    pts.Add(new PointF(area.Left + (float)((p.Key - tMin).TotalSeconds / tSpan * area.Width),
+                                       area.Bottom - (float)((p.Value - vMin) / vSpan * area.Height)));
+                }
+                using (Pen pen = new Pen(color, 2))
+                using (Brush brush = new SolidBrush(color))
+                {
+                    if (pts.Count > 1)
+                        g.DrawLines(pen, pts.ToArray());
+                    foreach (PointF p in pts)
+                        g.FillRectangle(brush, p.X - 2, p.Y - 2, 5, 5);
+                    // Legend: a colour box and the name, one row a line.
+                    int y = area.Top + i * (font.Height + 4);
+                    g.FillRectangle(brush, area.Right + 15, y + 3, 10, 10);
+                    g.DrawString(line.Key, font, Brushes.Black, area.Right + 30, y);
+                }
+                i++;
+            }
+        }
+
+        private void P_Graph_Resize(object sender, EventArgs e)
+        {
+            P_Graph.Invalidate();
         }
 
         private void CB_Domain_SelectedIndexChanged(object sender, EventArgs e)
