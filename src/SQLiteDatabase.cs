@@ -94,10 +94,12 @@ namespace ObdeVik
 
         /// <summary>
         /// Stores a log entry unless the same (id, domain, name, time) is stored already. True
-        /// when the row was stored.
+        /// when the row was stored; nothing is stored while no file is open.
         /// </summary>
         public bool AddLogEntry(long id, DateTime time, string domain, string name, string value)
         {
+            if (connection == null)
+                return false;
             return Execute("INSERT OR IGNORE INTO log (id, time, domain, name, value) VALUES (@id, @time, @domain, @name, @value)",
                            "@id", id, "@time", time.ToString(TIME_FORMAT, CultureInfo.InvariantCulture),
                            "@domain", domain, "@name", name, "@value", value) == 1;
@@ -106,7 +108,7 @@ namespace ObdeVik
         /// <summary>
         /// The log entries ordered by time, then id, with the columns id (long), time (DateTime),
         /// domain, name and value. A null or empty domain means all domains; a null bound is
-        /// open; from is inclusive, to exclusive.
+        /// open; from is inclusive, to exclusive. Empty while no file is open.
         /// </summary>
         public DataTable GetLogEntries(string domain, DateTime? from, DateTime? to)
         {
@@ -138,6 +140,8 @@ namespace ObdeVik
             table.Columns.Add("domain", typeof(string));
             table.Columns.Add("name", typeof(string));
             table.Columns.Add("value", typeof(string));
+            if (connection == null)
+                return table;
             using (SQLiteCommand cmd = Command(sql, args.ToArray()))
             using (SQLiteDataReader reader = cmd.ExecuteReader())
             {
@@ -154,11 +158,13 @@ namespace ObdeVik
         }
 
         /// <summary>
-        /// The distinct domains of the log, sorted.
+        /// The distinct domains of the log, sorted; none while no file is open.
         /// </summary>
         public List<string> GetLogDomains()
         {
             List<string> domains = new List<string>();
+            if (connection == null)
+                return domains;
             using (SQLiteCommand cmd = Command("SELECT DISTINCT domain FROM log WHERE domain IS NOT NULL ORDER BY domain"))
             using (SQLiteDataReader reader = cmd.ExecuteReader())
             {
