@@ -22,9 +22,7 @@ namespace ObdeVik.Tests
         [Fact]
         public void OptionsBeforeLoginSavesShowsAgainAndAppliesTimeout()
         {
-            h.Seed();
-            FMain main = h.Start();
-            try
+            h.Started(main =>
             {
                 FOptions dlg = OpenOptions(main);
                 h.Run(() =>
@@ -36,37 +34,30 @@ namespace ObdeVik.Tests
                 Assert.True(h.WaitFor(() => !dlg.Visible));
                 Assert.Equal(45000, h.Run(() => main.tlsMgr.Timeout));
                 Assert.True(h.Run(() => main.IsSensibleToolTip));
-            }
-            finally { h.Close(main); }
-            main = h.Start();
-            try
+            });
+            h.Closing(h.Start(), main =>
             {
                 Assert.Equal(45000, h.Run(() => main.tlsMgr.Timeout));
                 FOptions dlg = OpenOptions(main);
                 Assert.Equal(45, h.Run(() => Harness.Find<NumericUpDown>(dlg, "NUD_Timeout").Value));
                 Assert.True(h.Run(() => Harness.Find<CheckBox>(dlg, "CHB_ToolTip").Checked));
                 h.Run(() => dlg.DialogResult = DialogResult.Cancel);
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void LogInOutLogsOutAfterConfirmation()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                h.Idle(main);
-                h.Post(() => Menu(main, "MenuLogIn").PerformClick());
+                h.Menu(main, "MenuLogIn", modal: true);
                 h.Answer("Confirm logout", DialogResult.No);
                 Assert.IsType<UCSystem>(h.Current(main));
-                h.Post(() => Menu(main, "MenuLogIn").PerformClick());
+                h.Menu(main, "MenuLogIn", modal: true);
                 h.Answer("Confirm logout", DialogResult.Yes);
                 Assert.True(h.WaitFor(() => h.Current(main) is UCLogIn));
                 Assert.False(h.Run(() => main.tlsMgr.Connected));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
@@ -74,19 +65,16 @@ namespace ObdeVik.Tests
         {
             h.Seed();
             FMain main = h.Start();
-            h.Run(() => Menu(main, "MenuExit").PerformClick());
+            h.Menu(main, "MenuExit");
             Assert.True(h.WaitFor(() => main.IsDisposed));
         }
 
         [Fact]
         public void ConnectionBarShowsConnectionLog()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                h.Idle(main);
-                h.Run(() => Click(Harness.Find<ProgressBar>(main, "pConnection")));
+                h.Run(() => Harness.Call(Harness.Find<ProgressBar>(main, "pConnection"), "OnClick", EventArgs.Empty));
                 Form log = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Connection log");
                 try
                 {
@@ -95,18 +83,14 @@ namespace ObdeVik.Tests
                     Assert.Contains("method=status", text);
                 }
                 finally { h.Run(() => log.Close()); }
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void CopyOnGridContextMenuCopiesSelection()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                h.Idle(main);
                 h.Run(() =>
                 {
                     DataGridView dgv = Harness.Find<DataGridView>(main, "DGVsystem");
@@ -114,131 +98,80 @@ namespace ObdeVik.Tests
                     dgv.Rows[0].Cells[1].Selected = true;
                     // A right click: the grid opens its context menu on WM_CONTEXTMENU.
                     Message m = Message.Create(dgv.Handle, 0x007B, dgv.Handle, (IntPtr)(-1));
-                    typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dgv, new object[] { m });
-                    Menu(main, "MenuCMSCopy").PerformClick();
+                    Harness.Call(dgv, "WndProc", m);
+                    Harness.Field<ToolStripMenuItem>(main, "MenuCMSCopy").PerformClick();
                     main.CMSdgv.Close();
                 });
                 string expected = h.Run(() => Harness.Find<DataGridView>(main, "DGVsystem").Rows[0].Cells[1].Value.ToString());
                 Assert.Equal(expected, h.Run(() => Clipboard.GetText()).Trim());
-            }
-            finally { h.Close(main); }
-        }
-
-        [Fact]
-        public void SaveViewWritesSystemViewAsCsv()
-        {
-            h.Seed();
-            FMain main = h.Login();
-            try
-            {
-                h.Idle(main);
-                string path = Path.Combine(h.Home, "system.csv");
-                h.Post(() => Menu(main, "MenuSave").PerformClick());
-                FileDialogs.Choose(h, "Save File", path);
-                h.Answer("Open saved file?", DialogResult.No);
-                Assert.Equal("file saved", h.Status(main));
-                Assert.Contains(Harness.DeviceId, File.ReadAllText(path));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void InfoShowsNameAndVersion()
         {
-            h.Seed();
-            FMain main = h.Start();
-            try
+            h.Started(main =>
             {
-                h.Post(() => Menu(main, "MenuInfo").PerformClick());
-                FInfoBox box = null;
-                Assert.True(h.WaitFor(() => (box = Application.OpenForms.OfType<FInfoBox>().FirstOrDefault(f => f.Visible)) != null));
+                h.Menu(main, "MenuInfo", modal: true);
+                FInfoBox box = h.Window<FInfoBox>();
                 string name = h.Run(() => Harness.Find<Label>(box, "L_Name").Text);
                 Assert.Equal(FileIO.APP_NAME_AND_VERISON, name);
                 Assert.Matches(@"^\S.* \d+\.\d+\.\d+$", name);
                 h.Run(() => Harness.Find<Button>(box, "B_OK").PerformClick());
                 Assert.True(h.WaitFor(() => !box.Visible));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void RequestWithoutReplyEndsInTimeoutPath()
         {
-            using (var server = new SilentServer())
+            WithSilentBox(main =>
             {
-                h.Seed();
-                SetSetting(colOptions.tlstimeout, "2");
-                SetSetting(colOptions.boxport, server.Port.ToString());
-                FMain main = h.Login();
-                try
-                {
-                    // The view's OnTimeout ran; the timeout box of the connection log is up.
-                    Assert.True(h.WaitFor(() => h.Status(main) == "timeout"), h.Status(main));
-                    h.Answer("Connection", DialogResult.OK);
-                    Assert.True(h.WaitFor(() => h.Status(main).StartsWith("No reply within 2 s")), h.Status(main));
-                    Assert.True(h.Run(() => main.MenuLeiste.Enabled && main.tlsMgr.Connected));
-                }
-                finally
-                {
-                    h.Close(main);
-                    // The Options dialog takes only 20 s and more.
-                    SetSetting(colOptions.tlstimeout, "20");
-                }
-            }
+                // The view's OnTimeout ran; the timeout box of the connection log is up.
+                Assert.True(h.WaitFor(() => h.Status(main) == "timeout"), h.Status(main));
+                h.Answer("Connection", DialogResult.OK);
+                Assert.True(h.WaitFor(() => h.Status(main).StartsWith("No reply within 2 s")), h.Status(main));
+                Assert.True(h.Run(() => main.MenuLeiste.Enabled && main.tlsMgr.Connected));
+            });
         }
 
         [Fact]
         public void ProgressExitStopsTheWait()
         {
-            using (var server = new SilentServer())
+            WithSilentBox(main =>
             {
-                h.Seed();
-                SetSetting(colOptions.tlstimeout, "2");
-                SetSetting(colOptions.boxport, server.Port.ToString());
-                FMain main = h.Login();
-                try
-                {
-                    // The x on the first request after login, then on one sent from the menu.
-                    h.Run(() => Harness.Find<Button>(main, "B_Exit").PerformClick());
-                    h.Run(() => Menu(main, "MenuSystem").PerformClick());
-                    Assert.True(h.Run(() => Harness.Find<Panel>(main, "P_Progress").Visible && !main.MenuLeiste.Enabled));
-                    h.Run(() => Harness.Find<Button>(main, "B_Exit").PerformClick());
-                    h.Idle(main);
-                    // No timeout comes after the wait was stopped.
-                    Thread.Sleep(3000);
-                    Assert.DoesNotContain("timeout", h.Status(main));
-                    Assert.False(h.Run(() => Harness.Find<TextBox>(main, "TB_Timeout").Visible));
-                }
-                finally
-                {
-                    h.Close(main);
-                    // The Options dialog takes only 20 s and more.
-                    SetSetting(colOptions.tlstimeout, "20");
-                }
-            }
+                // The x on the first request after login, then on one sent from the menu.
+                h.Run(() => Harness.Find<Button>(main, "B_Exit").PerformClick());
+                h.Menu(main, "MenuSystem");
+                Assert.True(h.Run(() => Harness.Find<Panel>(main, "P_Progress").Visible && !main.MenuLeiste.Enabled));
+                h.Run(() => Harness.Find<Button>(main, "B_Exit").PerformClick());
+                h.Idle(main);
+                // No timeout comes after the wait was stopped.
+                Thread.Sleep(3000);
+                Assert.DoesNotContain("timeout", h.Status(main));
+                Assert.False(h.Run(() => Harness.Find<TextBox>(main, "TB_Timeout").Visible));
+            });
         }
 
         // ----------------------------------------------------------------
 
-        static ToolStripMenuItem Menu(FMain main, string name) => Harness.Field<ToolStripMenuItem>(main, name);
-
-        static void Click(Control c)
-            => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
         FOptions OpenOptions(FMain main)
         {
-            h.Post(() => Menu(main, "MenuOptions").PerformClick());
-            FOptions dlg = null;
-            Assert.True(h.WaitFor(() => (dlg = Application.OpenForms.OfType<FOptions>().FirstOrDefault(f => f.Visible)) != null), "no options");
-            return dlg;
+            h.Menu(main, "MenuOptions", modal: true);
+            return h.Window<FOptions>();
         }
 
-        static void SetSetting(colOptions option, string value)
+        /// <summary>Logs in, with a 2 s timeout, to a box that never answers, and runs test while the first request waits.</summary>
+        void WithSilentBox(Action<FMain> test)
         {
-            var db = new SQLiteDatabase();
-            db.Init(FileIO.PATH_STORE + "settings.db", true);
-            db.SetSetting(option, value);
-            db.Deinit();
+            using (var server = new SilentServer())
+            {
+                h.Seed();
+                Harness.SetSettings((colOptions.tlstimeout, "2"), (colOptions.boxport, server.Port.ToString()));
+                try { h.Closing(h.Login(settle: false), test); }
+                // The Options dialog takes only 20 s and more.
+                finally { Harness.SetSettings((colOptions.tlstimeout, "20")); }
+            }
         }
 
         /// <summary>

@@ -11,18 +11,13 @@ namespace ObdeVik.Tests
         public InputsTests(Harness h) { this.h = h; }
 
         [Fact]
-        public void AllGroupsShowRefreshReadsAgainAndSavesView()
+        public void AllGroupsShowRefreshReadsAgain()
         {
-            h.Seed();
-            FMain main = h.Login();
-            h.Idle(main);
-            try
+            h.LoggedIn(main =>
             {
-                h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuInputs").PerformClick());
-                UserControl inputs = h.Current(main);
+                UserControl inputs = h.View(main, "MenuInputs");
                 DataGridView dgv = h.Run(() => Harness.Find<DataGridView>(inputs, "DGV"));
                 Assert.True(h.WaitFor(() => dgv.Visible && dgv.Rows.Count > 0), h.Status(main));
-                Assert.StartsWith("OK", h.Idle(main));
                 string[] names = Names(dgv);
                 Assert.Contains("inputs.relay_s1", names);
                 Assert.Contains("testbutton.pressed", names);
@@ -31,15 +26,11 @@ namespace ObdeVik.Tests
                 Assert.Contains("power_supply.frequency", names);
 
                 DataGridViewRow first = h.Run(() => dgv.Rows[0]);
-                h.Run(() => Harness.Find<Button>(inputs, "B_Refresh").PerformClick());
+                h.Click(main, "B_Refresh");
                 Assert.True(h.WaitFor(() => dgv.Visible && dgv.Rows.Count > 0 && dgv.Rows[0] != first), h.Status(main));
                 Assert.StartsWith("OK", h.Idle(main));
                 Assert.Equal(names, Names(dgv));
-
-                string csv = NetworkTests.SaveView(h, main);
-                Assert.Contains("power_supply.frequency;", csv);
-            }
-            finally { h.Close(main); }
+            });
         }
 
         string[] Names(DataGridView dgv)

@@ -13,37 +13,31 @@ namespace ObdeVik.Tests
         [Fact]
         public void SetShowsNewValueAfterNewGet()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                // The System view has read its status (the menu opens views only after that).
-                Assert.True(h.WaitFor(() => main.dataDB.DatabasePath != ""));
                 DataGridView dgv = Open(main, "relay_w1");
                 h.Run(() => Row(dgv, "description").Cells[1].Value = "relay W1 edited");
-                h.Run(() => Harness.Find<Button>(h.Current(main), "B_Set").PerformClick());
+                h.Click(main, "B_Set");
                 Assert.StartsWith("OK", h.Idle(main));
 
                 dgv = Open(main, "relay_w1");
                 Assert.Equal("relay W1 edited", h.Run(() => Row(dgv, "description").Cells[1].Value));
                 Assert.Equal("relay_w1", h.Run(() => Row(dgv, "relayName").Cells[1].Value));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         /// <summary>Profiles → Relay-Profile, then chooses the profile; returns the grid.</summary>
         DataGridView Open(FMain main, string id)
         {
-            h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuProfileRelay").PerformClick());
-            Assert.StartsWith("OK", h.Idle(main));
+            UserControl v = h.View(main, "MenuProfileRelay");
             h.Run(() =>
             {
-                var cb = Harness.Find<ComboBox>(h.Current(main), "CB_Profile");
+                var cb = Harness.Find<ComboBox>(v, "CB_Profile");
                 Assert.DoesNotContain("swt", cb.Items.Cast<object>());
                 cb.SelectedItem = id;
             });
             Assert.StartsWith("OK", h.Idle(main));
-            return h.Run(() => Harness.Find<DataGridView>(h.Current(main), "DGV"));
+            return h.Run(() => Harness.Find<DataGridView>(v, "DGV"));
         }
 
         static DataGridViewRow Row(DataGridView dgv, string name)

@@ -14,9 +14,7 @@ namespace ObdeVik.Tests
         public void UserProfileNewSaveLoadEditDelete()
         {
             Seed(fullAccessUser: true, fullAccessRole: false);
-            FMain main = h.Login();
-            h.Idle(main);
-            try
+            h.Closing(h.Login(), main =>
             {
                 UserControl uc = Open(main, "MenuProfileUser", "B_GetUsers");
                 ListBox list = h.Run(() => Harness.Find<ListBox>(uc, "LB_Users"));
@@ -32,7 +30,7 @@ namespace ObdeVik.Tests
                     Harness.Find<TextBox>(uc, "TB_Companyname").Text = "ACME";
                     Harness.Find<CheckBox>(uc, "CHB_RightStatus").Checked = true;
                 });
-                Save(main, uc);
+                Save(main);
                 Assert.Contains("tester", Items(list));
 
                 Load(main, list, "tester");
@@ -45,34 +43,26 @@ namespace ObdeVik.Tests
                     Harness.Find<TextBox>(uc, "TB_Fulluser").Text = "Edited User";
                     Harness.Find<CheckBox>(uc, "CHB_RightSwitch").Checked = true;
                 });
-                Save(main, uc);
+                Save(main);
                 Load(main, list, "tester");
                 Assert.Equal("Edited User", h.Run(() => Harness.Find<TextBox>(uc, "TB_Fulluser").Text));
                 Assert.True(h.Run(() => Harness.Find<CheckBox>(uc, "CHB_RightSwitch").Checked));
 
-                h.Run(() => Harness.Find<Button>(uc, "B_DeleteUser").PerformClick());
+                h.Click(main, "B_DeleteUser");
                 Assert.StartsWith("OK", h.Idle(main));
                 Assert.DoesNotContain("tester", Items(list));
                 Assert.Contains("operator", Items(list));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void RoleProfileMenuOnlyWithOptionThenNewSaveLoadEditDelete()
         {
             Seed(fullAccessUser: false, fullAccessRole: false);
-            FMain main = h.Start();
-            try
-            {
-                Assert.False(h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuProfileRole").Available));
-            }
-            finally { h.Close(main); }
+            h.Closing(h.Start(), main => Assert.False(h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuProfileRole").Available)));
 
             Seed(fullAccessUser: false, fullAccessRole: true);
-            main = h.Login();
-            h.Idle(main);
-            try
+            h.Closing(h.Login(), main =>
             {
                 Assert.True(h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuProfileRole").Available));
                 UserControl uc = Open(main, "MenuProfileRole", "B_GetRoles");
@@ -87,7 +77,7 @@ namespace ObdeVik.Tests
                     Harness.Find<TextBox>(uc, "TB_Description").Text = "Test role";
                     Harness.Find<CheckBox>(uc, "CHB_RightConfig").Checked = true;
                 });
-                Save(main, uc);
+                Save(main);
                 Assert.Contains("tester", Items(list));
 
                 Load(main, list, "tester");
@@ -99,43 +89,37 @@ namespace ObdeVik.Tests
                     Harness.Find<TextBox>(uc, "TB_Description").Text = "Edited role";
                     Harness.Find<CheckBox>(uc, "CHB_Exclusive3").Checked = true;
                 });
-                Save(main, uc);
+                Save(main);
                 // The list was fetched again and has no selection: a second SAVE must not fail.
-                Save(main, uc);
+                Save(main);
                 Load(main, list, "tester");
                 Assert.Equal("Edited role", h.Run(() => Harness.Find<TextBox>(uc, "TB_Description").Text));
                 Assert.True(h.Run(() => Harness.Find<CheckBox>(uc, "CHB_Exclusive3").Checked));
 
-                h.Run(() => Harness.Find<Button>(uc, "B_DeleteRole").PerformClick());
+                h.Click(main, "B_DeleteRole");
                 Assert.StartsWith("OK", h.Idle(main));
                 Assert.DoesNotContain("tester", Items(list));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         void Seed(bool fullAccessUser, bool fullAccessRole)
         {
             h.Seed();
-            var db = new SQLiteDatabase();
-            db.Init(FileIO.PATH_STORE + "settings.db", true);
-            db.SetSetting(colOptions.fullaccessuser, fullAccessUser ? "true" : "false");
-            db.SetSetting(colOptions.fullaccessrole, fullAccessRole ? "true" : "false");
-            db.Deinit();
+            Harness.SetSettings((colOptions.fullaccessuser, fullAccessUser ? "true" : "false"), (colOptions.fullaccessrole, fullAccessRole ? "true" : "false"));
         }
 
         /// <summary>Opens the view from the menu and fetches its list.</summary>
         UserControl Open(FMain main, string menu, string getButton)
         {
-            h.Run(() => Harness.Field<ToolStripMenuItem>(main, menu).PerformClick());
-            UserControl uc = h.Current(main);
-            h.Run(() => Harness.Find<Button>(uc, getButton).PerformClick());
+            h.Menu(main, menu);
+            h.Click(main, getButton);
             Assert.StartsWith("OK", h.Idle(main));
-            return uc;
+            return h.Current(main);
         }
 
-        void Save(FMain main, UserControl uc)
+        void Save(FMain main)
         {
-            h.Run(() => Harness.Find<Button>(uc, "B_Save").PerformClick());
+            h.Click(main, "B_Save");
             Assert.StartsWith("OK", h.Idle(main));
         }
 

@@ -12,14 +12,11 @@ namespace ObdeVik.Tests
         [Fact]
         public void StartShowsLoginFilledFromSettings()
         {
-            h.Seed();
-            FMain main = h.Start();
-            try
+            h.Started(main =>
             {
                 Assert.Equal("127.0.0.1", h.Run(() => Harness.Find<TextBox>(main, "TB_BoxIp").Text));
                 Assert.Equal(h.BoxPort.ToString(), h.Run(() => Harness.Find<TextBox>(main, "TB_BoxPort").Text));
-            }
-            finally { h.Close(main); }
+            });
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -12,24 +11,11 @@ namespace ObdeVik.Tests
         readonly Harness h;
         public SwitchTableTests(Harness h) { this.h = h; }
 
-        /// <summary>Opens Switch-Table and waits for the list of tables.</summary>
-        UserControl Open(FMain main)
-        {
-            h.Idle(main);
-            UserControl old = h.Current(main);
-            h.Run(() => Harness.Field<ToolStripMenuItem>(main, "MenuActionHandler").PerformClick());
-            Assert.True(h.WaitFor(() => h.Current(main) is UCAction && h.Current(main) != old));
-            Assert.Equal("OK 200", h.Idle(main));
-            return h.Current(main);
-        }
-
         static DataGridView Grid(UserControl v) => Harness.Find<DataGridView>(v, "DGV");
 
         /// <summary>The grid rows, cells joined by "|" (without the EDIT column).</summary>
         string[] Rows(UserControl v) => h.Run(() => Grid(v).Rows.Cast<DataGridViewRow>()
             .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Take(11).Select(c => "" + c.Value))).ToArray());
-
-        void Click(UserControl v, string button) => h.Run(() => Harness.Find<Button>(v, button).PerformClick());
 
         void Select(UserControl v, int row) => h.Run(() =>
         {
@@ -45,12 +31,10 @@ namespace ObdeVik.Tests
             h.Post(() =>
             {
                 DataGridView g = Grid(v);
-                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(g, new object[] { new DataGridViewCellEventArgs(g.Columns["colEdit"].Index, row) });
+                Harness.Call(g, "OnCellContentClick", new DataGridViewCellEventArgs(g.Columns["colEdit"].Index, row));
                 done = true;
             });
-            Form f = null;
-            Assert.True(h.WaitFor(() => (f = Application.OpenForms.OfType<FAction>().FirstOrDefault(x => x.Visible)) != null));
+            Form f = h.Window<FAction>();
             h.Run(() => fill(f));
             h.Run(() => Harness.Find<Button>(f, "B_OK").PerformClick());
             Assert.True(h.WaitFor(() => done));
@@ -70,13 +54,11 @@ namespace ObdeVik.Tests
         [Fact]
         public void NewTableEditedAndSavedLoadsAgain()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                UserControl v = Open(main);
-                Click(v, "B_NEW");
-                Click(v, "B_Add");
+                UserControl v = h.View(main, "MenuActionHandler");
+                h.Click(main, "B_NEW");
+                h.Click(main, "B_Add");
                 Assert.Equal(2, Rows(v).Length);
                 string id = h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Text);
                 Assert.StartsWith("NewProfile-", id);
@@ -99,33 +81,30 @@ namespace ObdeVik.Tests
                 Assert.StartsWith(Line(Next(d => d.Minute % 15 == 0 && d.Hour >= 8 && d.Hour <= 17 && d.DayOfWeek >= DayOfWeek.Monday && d.DayOfWeek <= DayOfWeek.Friday)) + "\n", preview);
                 Assert.Equal(new[] { "1|1|relay_s1|on|inf||*|*|*|*|*", "2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5" }, Rows(v));
                 Select(v, 1);
-                Click(v, "B_Copy");
+                h.Click(main, "B_Copy");
                 Select(v, 0);
-                Click(v, "B_Remove");
+                h.Click(main, "B_Remove");
                 Assert.Equal(new[] { "1|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5", "2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5" }, Rows(v));
                 h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text = "week days");
                 string[] saved = Rows(v);
-                Click(v, "B_SET");
+                h.Click(main, "B_SET");
                 Assert.Equal("OK 201", h.Idle(main));
 
-                v = Open(main);
+                v = h.View(main, "MenuActionHandler");
                 h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").SelectedItem = id);
                 Assert.Equal("OK 200", h.Idle(main));
                 Assert.Equal(saved, Rows(v));
                 Assert.Equal("week days", h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void EditInSimpleModeTakesTheDates()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                UserControl v = Open(main);
-                Click(v, "B_NEW");
+                UserControl v = h.View(main, "MenuActionHandler");
+                h.Click(main, "B_NEW");
                 DateTime from = DateTime.Today.AddDays(2).AddHours(6).AddMinutes(45);
                 string preview = null;
                 Edit(v, 0, f =>
@@ -137,49 +116,42 @@ namespace ObdeVik.Tests
                 });
                 Assert.StartsWith(Line(from) + "\n", preview);
                 Assert.Equal(new[] { "1|1|relay_s1|on|90m||45|6|" + from.Day + "|" + from.Month + "|*" }, Rows(v));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void DeleteRemovesTableFromBox()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                UserControl v = Open(main);
-                Click(v, "B_NEW");
+                UserControl v = h.View(main, "MenuActionHandler");
+                h.Click(main, "B_NEW");
                 string id = h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Text);
-                Click(v, "B_SET");
+                h.Click(main, "B_SET");
                 Assert.Equal("OK 201", h.Idle(main));
-                v = Open(main);
+                v = h.View(main, "MenuActionHandler");
                 h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").SelectedItem = id);
                 Assert.Equal("OK 200", h.Idle(main));
-                Click(v, "B_DELETE");
+                h.Click(main, "B_DELETE");
                 Assert.Equal("OK 200", h.Idle(main));
                 Assert.Empty(Rows(v));
-                v = Open(main);
+                v = h.View(main, "MenuActionHandler");
                 Assert.DoesNotContain(id, h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Items.Cast<string>().ToArray()));
-            }
-            finally { h.Close(main); }
+            });
         }
 
         [Fact]
         public void SaveViewWritesCsv()
         {
-            h.Seed();
-            FMain main = h.Login();
-            try
+            h.LoggedIn(main =>
             {
-                UserControl v = Open(main);
-                Click(v, "B_NEW");
+                UserControl v = h.View(main, "MenuActionHandler");
+                h.Click(main, "B_NEW");
                 string id = h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").Text);
-                string csv = SwitchTests.SaveView(h, main);
+                string csv = h.SaveView(main);
                 Assert.Contains("CB_SWT;" + id + "\r\n", csv);
                 Assert.Contains("INDEX;PRIORITY;RELAY-NAME;ACTION-TYPE;DURATION;ACT.-DELAY;MINUTES;HOURS;DAYS;MONTHS;WEEKDAYS;EDIT\r\n1;1;relay_s1;on;inf;;*;*;*;*;*;!\r\n", csv);
-            }
-            finally { h.Close(main); }
+            });
         }
     }
 }
