@@ -124,8 +124,8 @@ namespace ObdeVik
 
         private void UCProfileRole_TabIndexChanged( object sender,EventArgs e )
         {
-            // Ends any pending request with false whenever this control's tab index changes.
-            reqMgr.End( false );
+            // Ends the pending request, passing on the timeout state of parent.tlsMgr.
+            reqMgr.End( parent.tlsMgr.IsTimeout );
         }
 
         private void B_GetRoles_Click( object sender,EventArgs e )

@@ -214,8 +214,8 @@ namespace ObdeVik
         /// <param name="e"></param>
         private void UCUserProfile_TabIndexChanged(object sender, EventArgs e)
         {
-            // A change of tab index ends any open device request.
-            reqMgr.End(false);
+            // A change of tab index ends any open device request, passing on its timeout state.
+            reqMgr.End(parent.tlsMgr.IsTimeout);
         }
 
         /// <summary>

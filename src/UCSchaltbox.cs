@@ -263,7 +263,7 @@ namespace ObdeVik
 		
 		void UCSystem_TabIndexChanged(object sender, EventArgs e)
 		{
-			reqMgr.End(false);
+			reqMgr.End(parent.tlsMgr.IsTimeout);
 		}
 		
 		private void UpdateLamp(int id)
