@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
+using System.Text;
 using System.Windows.Forms;
 
 namespace ObdeVik
@@ -24,6 +25,11 @@ namespace ObdeVik
         /// them.
         /// </summary>
         private Dictionary<string, List<KeyValuePair<DateTime, double>>> lines = new Dictionary<string, List<KeyValuePair<DateTime, double>>>();
+        /// <summary>
+        /// The log entries of the chosen domain and range that the graph is drawn from; null
+        /// while no domain is chosen. Save View writes them.
+        /// </summary>
+        private DataTable entries;
         private static readonly Color[] COLORS = { Color.Blue, Color.Red, Color.Green, Color.Orange, Color.Purple, Color.Brown, Color.Magenta, Color.Teal, Color.Olive, Color.Gray };
 
         public UCLogGraph(FMain _parent)
@@ -35,9 +41,19 @@ namespace ObdeVik
             CB_Range.SelectedItem = "all";
         }
 
+        /// <summary>
+        /// The entries the graph is drawn from, in the layout of the Log Table's Save View, so
+        /// Import Log reads them back; empty while no domain is chosen.
+        /// </summary>
         public override string ToString()
         {
-            return ExtControl.ToStringCSV(P_Body);
+            if (entries == null)
+                return "";
+            StringBuilder sb = new StringBuilder("id;time;domain;name;value\r\n");
+            foreach (DataRow row in entries.Rows)
+                sb.Append(row["id"] + ";" + ((DateTime)row["time"]).ToString(UCLogTable.TIME_FORMAT, CultureInfo.InvariantCulture)
+                          + ";" + row["domain"] + ";" + row["name"] + ";" + row["value"] + "\r\n");
+            return sb.ToString();
         }
 
         /// <summary>
@@ -56,6 +72,7 @@ namespace ObdeVik
         void Draw()
         {
             lines.Clear();
+            entries = null;
             P_Graph.Invalidate();
             if (string.IsNullOrEmpty(CB_Domain.Text))
                 return;
@@ -64,10 +81,10 @@ namespace ObdeVik
                 from = DTP_From.Value;
             if (CHB_To.Checked)
                 to = DTP_To.Value;
-            DataTable table = parent.dataDB.GetLogEntries(CB_Domain.Text, from, to);
+            entries = parent.dataDB.GetLogEntries(CB_Domain.Text, from, to);
             long maxSeries = parent.systemDB.GetLongSetting(colOptions.maxseries);
             bool isCut = false;
-            foreach (DataRow row in table.Rows)
+            foreach (DataRow row in entries.Rows)
             {
                 double value;
                 if (!double.TryParse(Convert.ToString(row["value"]), NumberStyles.Float, CultureInfo.InvariantCulture, out value))

@@ -47,6 +47,12 @@ namespace ObdeVik.Tests
                 Assert.Equal(switched.OrderBy(n => n), lines.Keys.OrderBy(n => n));
                 Assert.Contains("relay_s2", lines.Keys);
                 Assert.Equal(new[] { 1.0, 0.0 }, lines["relay_w1"].Select(p => p.Value).Skip(lines["relay_w1"].Count - 2));
+                // Save View writes a row for each drawn entry, in the Log Table's layout.
+                string[] saved = h.Run(() => h.Current(main).ToString()).Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+                Assert.Equal("id;time;domain;name;value", saved[0]);
+                foreach (var line in lines)
+                    foreach (var p in line.Value)
+                        Assert.Contains(saved, r => r.EndsWith(";" + p.Key.ToString(UCLogTable.TIME_FORMAT) + ";relays;" + line.Key + ";" + p.Value));
             }, freshBox: true);
         }
 
@@ -93,6 +99,7 @@ namespace ObdeVik.Tests
                 Assert.Equal(0, h.Run(() => Harness.Find<DataGridView>(h.Current(main), "DGV").Rows.Count));
                 h.Menu(main, "MenuLogGraph");
                 Assert.Equal(0, h.Run(() => ((UCLogGraph)h.Current(main)).CB_Domain.Items.Count));
+                Assert.Equal("", h.Run(() => h.Current(main).ToString()));
             });
         }
 
