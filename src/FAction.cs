@@ -295,7 +295,6 @@ namespace ObdeVik
             }
 
             SetCombinedValue(NU_Delay, CB_Delay, _actDelay);
-            SetCombinedValue(NU_Duration, CB_Duration, _dur);
 
             // NU_Priority accepts 0–4. An unparsable priority becomes 0, and a number outside the
             // range throws.
@@ -327,6 +326,9 @@ namespace ObdeVik
             DTP_From.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month,
                                           DateTime.Now.Day, DateTime.Now.Hour, DateTime.Now.Minute, 0);
             DTP_To.Value = DTP_From.Value;
+            // Set after the preset, whose ValueChanged runs CalcDuration and would overwrite the
+            // loaded duration.
+            SetCombinedValue(NU_Duration, CB_Duration, _dur);
 
             // calculate next execution time
             NextOn();
@@ -487,12 +489,13 @@ namespace ObdeVik
         {
             if (rb.Checked)
             {
-                // cb1 is the step and cb2 the start. A start equal to the first item becomes "*";
-                // otherwise the range runs to the last item. For example, every 15 minutes
-                // starting at 5 gives "5-59/15".
+                // cb1 is the step and cb2 the start. A start equal to the first item becomes "*"
+                // where that item is 0, as "*" starts at 0; otherwise the range runs to the last
+                // item. For example, every 15 minutes starting at 5 gives "5-59/15", every 2 days
+                // starting at 1 gives "1-31/2".
                 string min = cb2.Items[0].ToString();
                 string max = cb2.Items[cb2.Items.Count - 1].ToString();
-                tb.Text = (cb2.Text == min ? "*" : (cb2.Text + "-" + max)) + "/" + cb1.Text;
+                tb.Text = (cb2.Text == min && min == "0" ? "*" : (cb2.Text + "-" + max)) + "/" + cb1.Text;
             }
         }
 
@@ -725,8 +728,10 @@ namespace ObdeVik
                 TimeSpan ts;
                 DateTime dt = DateTime.Now;
                 dt = dt.AddSeconds(-1 * dt.Second);
+                dt = dt.AddTicks(-1 * (dt.Ticks % TimeSpan.TicksPerSecond));
 
-                // Without a start, the span is measured from now with the seconds dropped.
+                // Without a start, the span is measured from now with the seconds and their
+                // fractions dropped, so it is a whole number of minutes.
                 if (!DTP_From.Checked)
                 {
                     ts = DTP_To.Value.Subtract(dt);

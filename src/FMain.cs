@@ -111,6 +111,7 @@ namespace ObdeVik
             if (tlstimeout <= 600000 && tlstimeout >=1000)
                 this.tlsMgr.Timeout = tlstimeout;
             SetupTooltips();
+            IsSensibleToolTip = systemDB.GetBoolSetting(colOptions.sensetooltip);
             // The designer hides the role menu; only the fullaccessrole setting shows it.
             MenuProfileRole.Visible = systemDB.GetBoolSetting(colOptions.fullaccessrole);
             // This also creates uclogin, which SendRequest reads for CustomDeviceId.

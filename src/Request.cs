@@ -113,7 +113,7 @@ namespace ObdeVik
         public string Filter = "";
         public string RequestStr = "";
 
-        private int m_RetryCount;
+        private int m_RetryCount = MAX_RETRIES;
         private FMain main;
 
         //Abstract
@@ -205,19 +205,18 @@ namespace ObdeVik
             main.SendRequest(str, Content);
         }
         /// <summary>
-        /// With the counter at zero, a call only refills it to MAX_RETRIES and sends nothing. Only
-        /// a call made while it is above zero resends, so the first Retry after construction never
-        /// resends.
+        /// While the counter is above zero, a call resends the request and counts down. With the
+        /// counter at zero, a call only refills it to MAX_RETRIES and sends nothing, so a request
+        /// is resent at most MAX_RETRIES times in a row.
         /// </summary>
         public void Retry()
         {
             if (m_RetryCount > 0)
             {
                 m_RetryCount--;
-                // The resend passes an empty filter, so GETLOGBYID and GETLOGBYCOUNT go out again
-                // without their id or count. SELFTEST keeps its scope because that value is fixed
-                // in the switch.
-                Begin(RequestId, Content, Subject, "");
+                // The resend keeps the filter, so GETLOGBYID and GETLOGBYCOUNT go out again with
+                // their id or count.
+                Begin(RequestId, Content, Subject, Filter);
             }
             else
             {

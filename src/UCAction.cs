@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -299,7 +300,7 @@ namespace ObdeVik
             TB_To.Text = swt.ValidTo;
             DateTime dt;
             // Parsing uses the current culture. When it succeeds and changes the picker,
-            // ValueChanged rewrites the text box in short-date form, replacing the raw text set
+            // ValueChanged rewrites the text box in dd.MM.yyyy form, replacing the raw text set
             // just above.
             if (DateTime.TryParse(swt.ValidFrom, out dt))
                 DTP_ValidFrom.Value = dt;
@@ -364,72 +365,72 @@ namespace ObdeVik
             sb.Append(Environment.NewLine);
             sb.Append("<switchtable");
             sb.Append(" rev=\"");
-            sb.Append(swt.Rev);
+            sb.Append(SecurityElement.Escape(swt.Rev));
             sb.Append("\"");
             sb.Append(" id=\"");
-            sb.Append(swt.ID);
+            sb.Append(SecurityElement.Escape(swt.ID));
             sb.Append("\"");
             sb.Append(" validFrom=\"");
-            sb.Append(swt.ValidFrom);
+            sb.Append(SecurityElement.Escape(swt.ValidFrom));
             sb.Append("\"");
             sb.Append(" validTo=\"");
-            sb.Append(swt.ValidTo);
+            sb.Append(SecurityElement.Escape(swt.ValidTo));
             sb.Append("\"");
             sb.Append(">");
             sb.Append(Environment.NewLine);
             sb.Append("<description>");
-            sb.Append(swt.Beschreibung);
+            sb.Append(SecurityElement.Escape(swt.Beschreibung));
             sb.Append("</description>");
             sb.Append(Environment.NewLine);
 
             // Saving reads the grid, not swt.listSwitchHandler. Cells are looked up by column
             // header text, so renaming a header in the designer changes which value gets written.
-            // The loop reads row keys 0..Count-1.
+            // The loop reads row keys 0..Count-1. Every value is escaped for XML, as in UCNet.
             Dictionary<int, Dictionary<string, string>> dic = ExtDataGridView.ToDictionary(DGV, false, false);
             for (int n = 0; n < dic.Count; n++)
             {
                 Dictionary<string, string> d = dic[n];
                 sb.Append("<switch-handler");
                 sb.Append(" type=\"");
-                sb.Append(ExtDictionary.GetValue(d, colRelayName.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colRelayName.HeaderText)));
                 sb.Append("\"");
                 sb.Append(" priority=\"");
-                sb.Append(ExtDictionary.GetValue(d, colPriority.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colPriority.HeaderText)));
                 sb.Append("\"");
                 sb.Append(">");
                 sb.Append(Environment.NewLine);
                 sb.Append("<Action");
                 sb.Append(" type=\"");
-                sb.Append(ExtDictionary.GetValue(d, colActionType.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colActionType.HeaderText)));
                 sb.Append("\"");
                 sb.Append(" duration=\"");
-                sb.Append(ExtDictionary.GetValue(d, colDuration.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colDuration.HeaderText)));
                 sb.Append("\"");
                 sb.Append(" activationDelay=\"");
-                sb.Append(ExtDictionary.GetValue(d, colActivationDelay.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colActivationDelay.HeaderText)));
                 sb.Append("\"");
                 sb.Append(">");
                 sb.Append(Environment.NewLine);
 
                 sb.Append("<Minutes>");
-                sb.Append(ExtDictionary.GetValue(d, colMinutes.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colMinutes.HeaderText)));
                 sb.Append("</Minutes>");
                 sb.Append(Environment.NewLine);
                 sb.Append("<Hours>");
-                sb.Append(ExtDictionary.GetValue(d, colHours.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colHours.HeaderText)));
                 sb.Append("</Hours>");
                 sb.Append(Environment.NewLine);
                 sb.Append("<Days>");
-                sb.Append(ExtDictionary.GetValue(d, colDays.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colDays.HeaderText)));
                 sb.Append("</Days>");
                 sb.Append(Environment.NewLine);
                 sb.Append("<Months>");
-                sb.Append(ExtDictionary.GetValue(d, colMonths.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colMonths.HeaderText)));
                 sb.Append("</Months>");
                 sb.Append(Environment.NewLine);
                 // The singular element name matches the "Weekday" key the parser reads back.
                 sb.Append("<Weekday>");
-                sb.Append(ExtDictionary.GetValue(d, colWeekdays.HeaderText));
+                sb.Append(SecurityElement.Escape(ExtDictionary.GetValue(d, colWeekdays.HeaderText)));
                 sb.Append("</Weekday>");
                 sb.Append(Environment.NewLine);
 
@@ -447,11 +448,11 @@ namespace ObdeVik
         {
             // The picker's custom format is a single space, so it shows no text itself; this box
             // displays the date.
-            TB_From.Text = DTP_ValidFrom.Value.ToShortDateString();
+            TB_From.Text = DTP_ValidFrom.Value.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
         private void DTP_ValidTo_ValueChanged(object sender, EventArgs e)
         {
-            TB_To.Text = DTP_ValidTo.Value.ToShortDateString();
+            TB_To.Text = DTP_ValidTo.Value.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
         }
         private void DGV_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {

@@ -101,6 +101,9 @@ namespace ObdeVik {
             // are added this way and sent by BuildXml.
             TB_Description.Text = ExtDictionary.GetValue(np.dicParams, "description");
             CB_Mode.Text = ExtDictionary.GetValue(np.dicParams, "mode");
+            // An unchanged mode raises no SelectedIndexChanged, so the list of boxes to check is
+            // set here too.
+            CB_Mode_CheckVisibility();
             TB_Ip4.Text = ExtDictionary.GetValue(np.dicParams, "ip4");
             TB_Netmask.Text = ExtDictionary.GetValue(np.dicParams, "netmask");
             TB_Gateway.Text = ExtDictionary.GetValue(np.dicParams, "gateway");
@@ -201,9 +204,10 @@ namespace ObdeVik {
 
         private void CB_Profile_SelectedIndexChanged_1(object sender, EventArgs e)
         {
-            // Editing stays disabled until ShowProfile runs for the new profile, so edits cannot
-            // land in the previous np.
+            // Editing and SET stay disabled until ShowProfile runs for the new profile, so edits
+            // cannot land in the previous np, nor can it be sent under the new name.
             P_Body.Enabled = false;
+            B_Set.Enabled = false;
             reqMgr.Begin(Request.Command.GETNETPROFILE, "", CB_Profile.Text.ToLower(), "");
         }
 

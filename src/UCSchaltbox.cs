@@ -389,10 +389,11 @@ namespace ObdeVik
 		}
 		
 		/// <summary>
-		/// Step machine for the self-test. Only ReqMgr.OnSuccess calls it again, so each step runs
-		/// after the previous request succeeded. Order: -1 sets all off, 0 reads status, 1..8
-		/// switch each relay on then off, and anything above 8 finishes. testModeNextStep is
-		/// advanced before the request is sent.
+		/// Step machine for the self-test. ReqMgr.OnSuccess calls it for the next step, so each step
+		/// runs after the previous request succeeded; a failed or timed-out step goes on with 9,
+		/// which finishes. Order: -1 sets all off, 0 reads status, 1..8 switch each relay on then
+		/// off, and anything above 8 finishes. testModeNextStep is advanced before the request is
+		/// sent.
 		/// </summary>
 		private void NextStepTestMode()
 		{
@@ -2467,6 +2468,12 @@ namespace ObdeVik
 				// Failures and timeouts force the report panel visible.
 				parent.CHB_Report.Checked = true;
 				parent.AppendReport("timeout", false);
+				
+				// A self-test step that timed out ends the test, as its last step does.
+				if (parent.isInTestMode) {
+					parent.testModeNextStep = 9;
+					parent.NextStepTestMode();
+				}
 			}
 			
 			public override void OnFailed()
@@ -2489,6 +2496,12 @@ namespace ObdeVik
 					case Request.Command.SETRELAY4:
 						parent.UpdateRelay(4);
 						break;
+				}
+				
+				// A self-test step that failed ends the test, as its last step does.
+				if (parent.isInTestMode) {
+					parent.testModeNextStep = 9;
+					parent.NextStepTestMode();
 				}
 			}
 		}

@@ -1113,10 +1113,11 @@ namespace ObdeVik
                         {
                             parent.ids=XmlIO.GetIdList(parent.parent.tlsMgr.InContent,S_REFLECTION);
                             // The download skips the first two entries of the relay profile id
-                            // list and fetches from the third on. With fewer than three ids,
-                            // indexing ids[2] throws.
+                            // list (switch tables and relay-switch-all) and fetches from the third
+                            // on. With fewer than three ids the chain goes on with the roles.
                             parent.currentListIndex=2;
-                            Begin(Command.GETRELAYPROFILE,"",parent.ids[parent.currentListIndex],"");
+                            if (parent.ids.Count>parent.currentListIndex) Begin(Command.GETRELAYPROFILE,"",parent.ids[parent.currentListIndex],"");
+                            else Begin(Command.GETROLES,"","","");
                         }
                         break;
                     case Command.GETRELAYPROFILE:

@@ -80,12 +80,24 @@ namespace ObdeVik.Tests
                 });
                 Assert.StartsWith(Line(Next(d => d.Minute % 15 == 0 && d.Hour >= 8 && d.Hour <= 17 && d.DayOfWeek >= DayOfWeek.Monday && d.DayOfWeek <= DayOfWeek.Friday)) + "\n", preview);
                 Assert.Equal(new[] { "1|1|relay_s1|on|inf||*|*|*|*|*", "2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5" }, Rows(v));
+                // Opened again and confirmed, the row keeps its duration.
+                Edit(v, 1, f => { });
+                Assert.Equal("2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5", Rows(v)[1]);
+                // Every 2 days starting at 1: odd days.
+                Edit(v, 0, f =>
+                {
+                    Harness.Find<RadioButton>(f, "RB_DayFrom").Checked = true;
+                    Harness.Find<ComboBox>(f, "CB_DayFrom1").SelectedItem = "2";
+                    preview = Harness.Find<RichTextBox>(f, "RTB").Text;
+                });
+                Assert.Equal("1|1|relay_s1|on|inf||*|*|1-31/2|*|*", Rows(v)[0]);
+                Assert.All(preview.Split('\n').Where(l => l != "..."), l => Assert.Equal(1, DateTime.Parse(l.Substring(l.IndexOf(' ') + 1)).Day % 2));
                 Select(v, 1);
                 h.Click(main, "B_Copy");
                 Select(v, 0);
                 h.Click(main, "B_Remove");
                 Assert.Equal(new[] { "1|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5", "2|2|relay_w1|off|30m|5s|0/15|8-17|*|*|1-5" }, Rows(v));
-                h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text = "week days");
+                h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text = "week days & <\"nights\">");
                 string[] saved = Rows(v);
                 h.Click(main, "B_SET");
                 Assert.Equal("OK 201", h.Idle(main));
@@ -94,7 +106,7 @@ namespace ObdeVik.Tests
                 h.Run(() => Harness.Find<ComboBox>(v, "CB_SWT").SelectedItem = id);
                 Assert.Equal("OK 200", h.Idle(main));
                 Assert.Equal(saved, Rows(v));
-                Assert.Equal("week days", h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text));
+                Assert.Equal("week days & <\"nights\">", h.Run(() => Harness.Find<TextBox>(v, "TB_Description").Text));
             });
         }
 
@@ -116,6 +128,14 @@ namespace ObdeVik.Tests
                 });
                 Assert.StartsWith(Line(from) + "\n", preview);
                 Assert.Equal(new[] { "1|1|relay_s1|on|90m||45|6|" + from.Day + "|" + from.Month + "|*" }, Rows(v));
+                // With no start, the span from now is taken in whole minutes.
+                Edit(v, 0, f =>
+                {
+                    Harness.Find<Button>(f, "B_TB_SIMPLE").PerformClick();
+                    Harness.Find<DateTimePicker>(f, "DTP_From").Checked = false;
+                    Harness.Find<DateTimePicker>(f, "DTP_To").Value = from;
+                });
+                Assert.Matches("^1\\|1\\|relay_s1\\|on\\|[0-9]+m\\|", Rows(v)[0]);
             });
         }
 

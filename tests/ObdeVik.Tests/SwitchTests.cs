@@ -59,6 +59,17 @@ namespace ObdeVik.Tests
                 Assert.All(new[] { 1, 2, 3, 4 }, n => Assert.Equal(0, Slider(v, n)));
                 Assert.All(new[] { 1, 2, 3, 4 }, n => Assert.Equal(Color.DimGray, Lamp(v, n)));
             }, freshBox: true);
+            // A refused step ends the test: the sliders and the time panel are usable again.
+            h.LoggedIn(main =>
+            {
+                h.Menu(main, "MenuSwitch");
+                Assert.Equal("NOK 401", h.Idle(main));
+                UserControl v = h.Current(main);
+                h.Click(main, "B_TestRelays");
+                Assert.True(h.WaitFor(() => Harness.Find<TextBox>(v, "TB_Report").Text.Contains("test done") && main.MenuLeiste.Enabled), h.Status(main));
+                Assert.Equal("NOK 401", h.Idle(main));
+                Assert.True(h.Run(() => Harness.Find<TrackBar>(v, "RELAY_1").Enabled && Harness.Find<Panel>(v, "P_Time").Enabled));
+            }, password: "wrong");
         }
 
         [Fact]
