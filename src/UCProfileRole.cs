@@ -2,587 +2,284 @@ namespace ObdeVik
 {
     using System;
     using System.Collections.Generic;
-    using System.ComponentModel;
     using System.Windows.Forms;
     using System.Xml;
-    using ObdeVik.Properties;
 
     public partial class UCProfileRole : UserControl
     {
-        /// <summary>
-        /// Holds either the last device reply or the new-role template. BuildXml reads it on save.
-        /// </summary>
-        XmlDocument lastXml;
-        /// <summary>
-        /// Decides which name B_Save sends: the typed one or the selected list item.
-        /// </summary>
-        bool isNewRole;
-        List<TextBox> list;
-        ReqMgr reqMgr;
-        /// <summary>
-        /// Routes request outcomes to this control. The menu stays disabled while a request is
-        /// outstanding and is re-enabled on success, timeout or failure.
-        /// </summary>
-        class ReqMgr : Request
+        public override string ToString()
         {
-            readonly UCProfileRole parent;
-            public ReqMgr( UCProfileRole _parent,FMain _grandparent )
-                : base( _grandparent )
+            return "";
+        }
+
+        private FMain parent;
+
+
+        /// <summary>
+        /// Builds the designer controls before anything touches them, then shows the New and Delete
+        /// panels only for a full-access role.
+        /// </summary>
+        public UCProfileRole( FMain _parent )
+        {
+            parent = _parent;
+            InitializeComponent();
+            ExtControl.DoubleBufferRecursive(this,true);
+            ExtendedCommands( parent.FullAccessRole );
+            reqMgr = new ReqMgr( this,_parent );
+            // These three boxes are what EnableButton checks to decide whether B_Save is enabled.
+            list = new List<TextBox>();
+            list.Add( TB_Rolename );
+            list.Add( TB_Priority );
+            list.Add( TB_Description );
+        }
+
+        public void ExtendedCommands( bool activate )
+        {
+            P_DeleteRole.Visible = activate;
+            P_NewRole.Visible = activate;
+            // Repaints the menu right away so the changed panel visibility shows without waiting
+            // for the next layout pass.
+            P_Menu.Update();
+        }
+
+        /// <summary>
+        /// Clears every field, including the read-only system-defined box, so no value from a
+        /// previous role survives.
+        /// </summary>
+        void InitViewRole()
+        {
+            TB_Rolename.Text = "";
+            TB_Priority.Text = "";
+            TB_Description.Text = "";
+            CHB_RightConfig.Checked = false;
+            CHB_RightStatus.Checked = false;
+            CHB_RightSwitch.Checked = false;
+            CHB_Exclusive1.Checked = false;
+            CHB_Exclusive2.Checked = false;
+            CHB_Exclusive3.Checked = false;
+            CHB_SystemDefined.Checked = false;
+        }
+
+        /// <summary>
+        /// Lists the "id" attribute of each "reflection" element in the last reply. An element
+        /// without an id adds nothing. Clearing the items also clears the selection.
+        /// </summary>
+        void UpdateViewRoles()
+        {
+            LB_Roles.Items.Clear();
+            XmlNodeList userlist = lastXml.DocumentElement.GetElementsByTagName( "reflection" );
+            foreach ( XmlNode user in userlist )
             {
-                parent = _parent;
-            }
-            public override void OnRequest()
-            {
-                parent.P_Menu.Enabled = false;
-            }
-            public override void OnSuccess()
-            {
-                parent.P_Menu.Enabled = true;
-                // Replaced before the switch, so every view update below reads this reply.
-                parent.lastXml = XmlIO.GetXmlDocumentFromString( parent.parent.tlsMgr.InContent );
-                switch ( RequestId )
+                foreach ( XmlAttribute attr in user.Attributes )
                 {
-                    case Command.GETROLES:
+                    if ( attr.Name == "id" )
+                        LB_Roles.Items.Add( attr.Value );
+                }
+            }
+        }
+
+        void UpdateViewRole()
+        {
+            // Resets first, so a field missing from the reply shows empty or unchecked instead of
+            // the previously viewed role.
+            InitViewRole();
+            XmlNodeList xnl = lastXml.DocumentElement.GetElementsByTagName( "rolemanagement" );
+            // Only the first matching element is read; any further ones are ignored.
+            if ( xnl.Count > 0 )
+            {
+                XmlIO.Update( TB_Description,XmlIO.ChildByName( xnl[ 0 ],"description" ) );
+            }
+            xnl = lastXml.DocumentElement.GetElementsByTagName( "role-profile" );
+            if ( xnl.Count > 0 )
+            {
+                XmlIO.Update( TB_Rolename,XmlIO.ChildByName( xnl[ 0 ],"role-name" ) );
+                XmlIO.Update( TB_Priority,XmlIO.ChildByName( xnl[ 0 ],"priority" ) );
+                XmlIO.Update( CHB_SystemDefined,XmlIO.ChildByName( xnl[ 0 ],"system-defined" ) );
+            }
+            XmlNodeList user_rights = lastXml.DocumentElement.GetElementsByTagName( "user-right" );
+            // Rights are matched by their inner text. Both checkboxes in a pair get the same
+            // attribute set; their Tag values, "granted" and "exclusive", match the attribute
+            // names.
+            foreach ( XmlNode user_right in user_rights )
+            {
+                if ( user_right.InnerText == "Relay_Switch_Allowed" )
+                {
+                    XmlIO.Update( CHB_RightSwitch,user_right.Attributes );
+                    XmlIO.Update( CHB_Exclusive1,user_right.Attributes );
+                }
+                else
+                if ( user_right.InnerText == "Relay_GetStatus_Allowed" )
+                {
+                    XmlIO.Update( CHB_RightStatus,user_right.Attributes );
+                    XmlIO.Update( CHB_Exclusive2,user_right.Attributes );
+                }
+                else
+                if ( user_right.InnerText == "Relay_SetConfig_Allowed" )
+                {
+                    XmlIO.Update( CHB_RightConfig,user_right.Attributes );
+                    XmlIO.Update( CHB_Exclusive3,user_right.Attributes );
+                }
+            }
+        }
+
+        private void UCProfileRole_TabIndexChanged( object sender,EventArgs e )
+        {
+            // Ends the pending request, passing on the timeout state of parent.tlsMgr.
+            reqMgr.End( parent.tlsMgr.IsTimeout );
+        }
+
+        private void B_GetRoles_Click( object sender,EventArgs e )
+        {
+            InitViewRole();
+            // Editing and delete stay disabled until a role is picked from the refreshed list.
+            GB_RoleProfile.Enabled = false;
+            B_DeleteRole.Enabled = false;
+            reqMgr.Begin( Request.Command.GETROLES,"","","" );
+        }
+
+        /// <summary>
+        /// Sends nothing to the device. It only builds a local template in lastXml, so that
+        /// BuildXml has a skeleton to fill in when the user saves.
+        /// </summary>
+        private void B_NewRole_Click( object sender,EventArgs e )
+        {
+            InitViewRole();
+            GB_RoleProfile.Enabled = true;
+            isNewRole = true;
+            lastXml = XmlIO.CreateXmlDocument( parent.tlsMgr.GetEnvelopeIn(),parent.tlsMgr.Namespace );
+            // The id and role-name "newrole" are placeholders. BuildXml overwrites both with
+            // TB_Rolename on save.
+            XmlNode rolemgr = XmlIO.AppendNodeWithAttr( lastXml.DocumentElement,"rolemanagement","",new Dictionary<string,string>
+            { {
+                "rev","1"
+            },{
+                "id","newrole"
+            } },false );
+            XmlIO.AppendNode( rolemgr,"description","generic LSG ROLE Profile",false );
+            XmlNode profile = XmlIO.AppendNodeWithAttr( rolemgr,"role-profile","",new Dictionary<string,string>
+            { {
+                "rev","1"
+            } },false );
+            XmlIO.AppendNode( profile,"role-name","newrole",false );
+            XmlIO.AppendNode( profile,"priority","",false );
+            XmlIO.AppendNode( profile,"system-defined","false",false );
+            XmlNode rights = XmlIO.AppendNode( profile,"user-right-set","",false );
+            // Every right starts as not granted and not exclusive.
+            XmlIO.AppendNodeWithAttr( rights,"user-right","Relay_Switch_Allowed",new Dictionary<string,string>
+            { {
+                "granted","false"
+            },{
+                "exclusive","false"
+            } },true );
+            XmlIO.AppendNodeWithAttr( rights,"user-right","Relay_GetStatus_Allowed",new Dictionary<string,string>
+            { {
+                "granted","false"
+            },{
+                "exclusive","false"
+            } },true );
+            XmlIO.AppendNodeWithAttr( rights,"user-right","Relay_SetConfig_Allowed",new Dictionary<string,string>
+            { {
+                "granted","false"
+            },{
+                "exclusive","false"
+            } },true );
+        }
+
+        private void B_DeleteRole_Click( object sender,EventArgs e )
+        {
+            if ( LB_Roles.SelectedItem != null )
+                reqMgr.Begin( Request.Command.DELETEROLE,"",LB_Roles.SelectedItem.ToString(),"" );
+        }
+
+        private void B_Save_Click( object sender,EventArgs e )
+        {
+            if ( !isNewRole && LB_Roles.SelectedItem == null )
+                return;
+            // For a new role the target name is the typed name, otherwise the selected list item.
+            reqMgr.Begin( Request.Command.SETROLE,BuildXml(),isNewRole ? TB_Rolename.Text : LB_Roles.SelectedItem.ToString(),"" );
+        }
+
+        private void LB_Roles_SelectedIndexChanged( object sender,EventArgs e )
+        {
+            // SelectedItem is null after the list is cleared or refilled, so nothing is requested
+            // then.
+            if ( LB_Roles.SelectedItem != null )
+            {
+                // Picking an existing role leaves new-role mode, so a later save targets the
+                // selected item.
+                isNewRole = false;
+                GB_RoleProfile.Enabled = true;
+                B_DeleteRole.Enabled = true;
+                reqMgr.Begin( Request.Command.GETROLE,"",LB_Roles.SelectedItem.ToString(),"" );
+            }
+        }
+
+        /// <summary>
+        /// Each edit in the three text boxes re-checks whether Save may be enabled.
+        /// </summary>
+        private void TB_Rolename_TextChanged( object sender,EventArgs e )
+        {
+            parent.EnableButton( B_Save,list );
+        }
+
+        private void TB_Priority_TextChanged( object sender,EventArgs e )
+        {
+            parent.EnableButton( B_Save,list );
+        }
+
+        private void TB_Description_TextChanged( object sender,EventArgs e )
+        {
+            parent.EnableButton( B_Save,list );
+        }
+
+        /// <summary>
+        /// Returns "" when no reply or template has been loaded yet.
+        /// </summary>
+        private string BuildXml()
+        {
+            if ( lastXml == null )
+                return "";
+            // The body is copied into a fresh envelope, so lastXml itself is never modified by a
+            // save.
+            XmlDocument newXml = XmlIO.CreateXmlDocument( parent.tlsMgr.GetEnvelopeIn(),parent.tlsMgr.Namespace );
+            newXml.DocumentElement.InnerXml = lastXml.DocumentElement.InnerXml;
+            XmlNodeList xnl = newXml.DocumentElement.GetElementsByTagName( "rolemanagement" );
+            if ( xnl.Count > 0 )
+            {
+                // The typed name goes into both the rolemanagement id and the role-name element.
+                XmlIO.Update( xnl[ 0 ].Attributes,TB_Rolename,"id" );
+                XmlIO.Update( XmlIO.ChildByName( xnl[ 0 ],"description" ),TB_Description );
+            }
+            xnl = newXml.DocumentElement.GetElementsByTagName( "role-profile" );
+            if ( xnl.Count > 0 )
+            {
+                XmlIO.Update( XmlIO.ChildByName( xnl[ 0 ],"role-name" ),TB_Rolename );
+                XmlIO.Update( XmlIO.ChildByName( xnl[ 0 ],"priority" ),TB_Priority );
+                XmlIO.Update( XmlIO.ChildByName( xnl[ 0 ],"system-defined" ),CHB_SystemDefined );
+                // This searches the whole document, not just the first role-profile.
+                XmlNodeList user_rights = newXml.DocumentElement.GetElementsByTagName( "user-right" );
+                foreach ( XmlNode user_right in user_rights )
+                {
+                    if ( user_right.InnerText == "Relay_Switch_Allowed" )
                     {
-                        parent.UpdateViewRoles();
-                        break;
+                        XmlIO.Update( user_right.Attributes,CHB_RightSwitch,"" );
+                        XmlIO.Update( user_right.Attributes,CHB_Exclusive1,"" );
                     }
-                    case Command.GETROLE:
+                    else
+                    if ( user_right.InnerText == "Relay_GetStatus_Allowed" )
                     {
-                        parent.UpdateViewRole();
-                        break;
+                        XmlIO.Update( user_right.Attributes,CHB_RightStatus,"" );
+                        XmlIO.Update( user_right.Attributes,CHB_Exclusive2,"" );
                     }
-                    case Command.SETROLE:
+                    else
+                    if ( user_right.InnerText == "Relay_SetConfig_Allowed" )
                     {
-                        // Saving or deleting refetches the list. That clears the selection and
-                        // overwrites lastXml again.
-                        Begin( Command.GETROLES,"","","" );
-                        break;
-                    }
-                    case Command.DELETEROLE:
-                    {
-                        Begin( Command.GETROLES,"","","" );
-                        break;
+                        XmlIO.Update( user_right.Attributes,CHB_RightConfig,"" );
+                        XmlIO.Update( user_right.Attributes,CHB_Exclusive3,"" );
                     }
                 }
             }
-
-            public override void OnTimeout()
-            {
-                // A timeout only re-enables the menu. Unlike a failure, it does not retry.
-                parent.P_Menu.Enabled = true;
-            }
-
-            public override void OnFailed()
-            {
-                parent.P_Menu.Enabled = true;
-                Retry();
-            }
+            return XmlIO.AsString( newXml );
         }
-
-
-        #region WinForms Designers
-
-
-        /// <summary>  
-        /// Clean up any resources being used.  
-        /// </summary>  
-        /// <param name="disposing">true if managed resources  
-        /// should be disposed; otherwise, false.</param>  
-        protected override void Dispose( bool disposing )
-        {
-            if ( disposing && components != null )
-            {
-                components.Dispose();
-            }
-            base.Dispose( disposing );
-        }
-
-        /// <summary>  
-        /// Required method for Designer support - do not modify  
-        /// the contents of this method with the code editor.  
-        /// </summary>  
-        private void InitializeComponent()
-        {
-            this.P_Head = new System.Windows.Forms.Panel();
-            this.L_Title = new System.Windows.Forms.Label();
-            this.P_Menu = new System.Windows.Forms.Panel();
-            this.P_DeleteRole = new System.Windows.Forms.Panel();
-            this.B_DeleteRole = new System.Windows.Forms.Button();
-            this.P_NewRole = new System.Windows.Forms.Panel();
-            this.B_NewRole = new System.Windows.Forms.Button();
-            this.P_GetRoles = new System.Windows.Forms.Panel();
-            this.B_GetRoles = new System.Windows.Forms.Button();
-            this.P_Body = new System.Windows.Forms.Panel();
-            this.GB_RoleProfile = new System.Windows.Forms.GroupBox();
-            this.B_Save = new System.Windows.Forms.Button();
-            this.GB_Rights = new System.Windows.Forms.GroupBox();
-            this.CHB_Exclusive3 = new System.Windows.Forms.CheckBox();
-            this.CHB_Exclusive2 = new System.Windows.Forms.CheckBox();
-            this.CHB_Exclusive1 = new System.Windows.Forms.CheckBox();
-            this.CHB_RightConfig = new System.Windows.Forms.CheckBox();
-            this.CHB_RightStatus = new System.Windows.Forms.CheckBox();
-            this.CHB_RightSwitch = new System.Windows.Forms.CheckBox();
-            this.CHB_SystemDefined = new System.Windows.Forms.CheckBox();
-            this.P_Fulluser = new System.Windows.Forms.Panel();
-            this.TB_Description = new System.Windows.Forms.TextBox();
-            this.label3 = new System.Windows.Forms.Label();
-            this.P_Pass = new System.Windows.Forms.Panel();
-            this.TB_Priority = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
-            this.P_User = new System.Windows.Forms.Panel();
-            this.TB_Rolename = new System.Windows.Forms.TextBox();
-            this.label2 = new System.Windows.Forms.Label();
-            this.GB_RoleList = new System.Windows.Forms.GroupBox();
-            this.LB_Roles = new System.Windows.Forms.ListBox();
-            this.P_Head.SuspendLayout();
-            this.P_Menu.SuspendLayout();
-            this.P_DeleteRole.SuspendLayout();
-            this.P_NewRole.SuspendLayout();
-            this.P_GetRoles.SuspendLayout();
-            this.P_Body.SuspendLayout();
-            this.GB_RoleProfile.SuspendLayout();
-            this.GB_Rights.SuspendLayout();
-            this.P_Fulluser.SuspendLayout();
-            this.P_Pass.SuspendLayout();
-            this.P_User.SuspendLayout();
-            this.GB_RoleList.SuspendLayout();
-            this.SuspendLayout();
-            // 
-            // P_Head
-            // 
-            this.P_Head.BackColor = System.Drawing.Color.Black;
-            this.P_Head.BackgroundImage = global::ObdeVik.Properties.Resources.MenuVerlauf;
-            this.P_Head.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.P_Head.Controls.Add(this.L_Title);
-            this.P_Head.Controls.Add(this.P_Menu);
-            this.P_Head.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_Head.Location = new System.Drawing.Point(0,0);
-            this.P_Head.Name = "P_Head";
-            this.P_Head.Padding = new System.Windows.Forms.Padding(2);
-            this.P_Head.Size = new System.Drawing.Size(1000,60);
-            this.P_Head.TabIndex = 0;
-            // 
-            // L_Title
-            // 
-            this.L_Title.AutoSize = true;
-            this.L_Title.BackColor = System.Drawing.Color.Transparent;
-            this.L_Title.Dock = System.Windows.Forms.DockStyle.Left;
-            this.L_Title.Font = new System.Drawing.Font("MS Reference Sans Serif",12F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.L_Title.ForeColor = System.Drawing.Color.AliceBlue;
-            this.L_Title.Location = new System.Drawing.Point(2,2);
-            this.L_Title.Name = "L_Title";
-            this.L_Title.Size = new System.Drawing.Size(127,20);
-            this.L_Title.TabIndex = 1;
-            this.L_Title.Text = "ROLE PROFILE";
-            // 
-            // P_Menu
-            // 
-            this.P_Menu.BackColor = System.Drawing.Color.Transparent;
-            this.P_Menu.Controls.Add(this.P_DeleteRole);
-            this.P_Menu.Controls.Add(this.P_NewRole);
-            this.P_Menu.Controls.Add(this.P_GetRoles);
-            this.P_Menu.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.P_Menu.Font = new System.Drawing.Font("Segoe UI",9F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.P_Menu.ForeColor = System.Drawing.Color.Black;
-            this.P_Menu.Location = new System.Drawing.Point(2,20);
-            this.P_Menu.Margin = new System.Windows.Forms.Padding(0);
-            this.P_Menu.Name = "P_Menu";
-            this.P_Menu.Size = new System.Drawing.Size(996,38);
-            this.P_Menu.TabIndex = 2;
-            // 
-            // P_DeleteRole
-            // 
-            this.P_DeleteRole.Controls.Add(this.B_DeleteRole);
-            this.P_DeleteRole.Dock = System.Windows.Forms.DockStyle.Left;
-            this.P_DeleteRole.Location = new System.Drawing.Point(200,0);
-            this.P_DeleteRole.Name = "P_DeleteRole";
-            this.P_DeleteRole.Size = new System.Drawing.Size(100,38);
-            this.P_DeleteRole.TabIndex = 7;
-            this.P_DeleteRole.Visible = false;
-            // 
-            // B_DeleteRole
-            // 
-            this.B_DeleteRole.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.B_DeleteRole.Enabled = false;
-            this.B_DeleteRole.Font = new System.Drawing.Font("Segoe UI",9F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.B_DeleteRole.ForeColor = System.Drawing.Color.Black;
-            this.B_DeleteRole.Location = new System.Drawing.Point(0,13);
-            this.B_DeleteRole.Name = "B_DeleteRole";
-            this.B_DeleteRole.Size = new System.Drawing.Size(100,25);
-            this.B_DeleteRole.TabIndex = 8;
-            this.B_DeleteRole.Text = "DELETE ROLE";
-            this.B_DeleteRole.UseVisualStyleBackColor = true;
-            this.B_DeleteRole.Click += new System.EventHandler(this.B_DeleteRole_Click);
-            // 
-            // P_NewRole
-            // 
-            this.P_NewRole.Controls.Add(this.B_NewRole);
-            this.P_NewRole.Dock = System.Windows.Forms.DockStyle.Left;
-            this.P_NewRole.Location = new System.Drawing.Point(100,0);
-            this.P_NewRole.Name = "P_NewRole";
-            this.P_NewRole.Size = new System.Drawing.Size(100,38);
-            this.P_NewRole.TabIndex = 5;
-            this.P_NewRole.Visible = false;
-            // 
-            // B_NewRole
-            // 
-            this.B_NewRole.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.B_NewRole.Font = new System.Drawing.Font("Segoe UI",9F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.B_NewRole.ForeColor = System.Drawing.Color.Black;
-            this.B_NewRole.Location = new System.Drawing.Point(0,13);
-            this.B_NewRole.Name = "B_NewRole";
-            this.B_NewRole.Size = new System.Drawing.Size(100,25);
-            this.B_NewRole.TabIndex = 6;
-            this.B_NewRole.Text = "NEW ROLE";
-            this.B_NewRole.UseVisualStyleBackColor = true;
-            this.B_NewRole.Click += new System.EventHandler(this.B_NewRole_Click);
-            // 
-            // P_GetRoles
-            // 
-            this.P_GetRoles.Controls.Add(this.B_GetRoles);
-            this.P_GetRoles.Dock = System.Windows.Forms.DockStyle.Left;
-            this.P_GetRoles.Location = new System.Drawing.Point(0,0);
-            this.P_GetRoles.Margin = new System.Windows.Forms.Padding(0);
-            this.P_GetRoles.Name = "P_GetRoles";
-            this.P_GetRoles.Size = new System.Drawing.Size(100,38);
-            this.P_GetRoles.TabIndex = 3;
-            // 
-            // B_GetRoles
-            // 
-            this.B_GetRoles.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.B_GetRoles.Font = new System.Drawing.Font("Segoe UI",9F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.B_GetRoles.ForeColor = System.Drawing.Color.Black;
-            this.B_GetRoles.Location = new System.Drawing.Point(0,13);
-            this.B_GetRoles.Margin = new System.Windows.Forms.Padding(0);
-            this.B_GetRoles.Name = "B_GetRoles";
-            this.B_GetRoles.Size = new System.Drawing.Size(100,25);
-            this.B_GetRoles.TabIndex = 4;
-            this.B_GetRoles.Text = "GET ROLES";
-            this.B_GetRoles.UseVisualStyleBackColor = false;
-            this.B_GetRoles.Click += new System.EventHandler(this.B_GetRoles_Click);
-            // 
-            // P_Body
-            // 
-            this.P_Body.BackgroundImage = global::ObdeVik.Properties.Resources.BodyVerlauf;
-            this.P_Body.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.P_Body.Controls.Add(this.GB_RoleProfile);
-            this.P_Body.Controls.Add(this.GB_RoleList);
-            this.P_Body.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.P_Body.Font = new System.Drawing.Font("Segoe UI",9.75F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.P_Body.Location = new System.Drawing.Point(0,60);
-            this.P_Body.Name = "P_Body";
-            this.P_Body.Size = new System.Drawing.Size(1000,490);
-            this.P_Body.TabIndex = 9;
-            // 
-            // GB_RoleProfile
-            // 
-            this.GB_RoleProfile.BackColor = System.Drawing.Color.Transparent;
-            this.GB_RoleProfile.Controls.Add(this.B_Save);
-            this.GB_RoleProfile.Controls.Add(this.GB_Rights);
-            this.GB_RoleProfile.Controls.Add(this.CHB_SystemDefined);
-            this.GB_RoleProfile.Controls.Add(this.P_Fulluser);
-            this.GB_RoleProfile.Controls.Add(this.P_Pass);
-            this.GB_RoleProfile.Controls.Add(this.P_User);
-            this.GB_RoleProfile.Enabled = false;
-            this.GB_RoleProfile.Font = new System.Drawing.Font("Segoe UI",9.75F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.GB_RoleProfile.Location = new System.Drawing.Point(210,3);
-            this.GB_RoleProfile.Name = "GB_RoleProfile";
-            this.GB_RoleProfile.Size = new System.Drawing.Size(288,285);
-            this.GB_RoleProfile.TabIndex = 12;
-            this.GB_RoleProfile.TabStop = false;
-            this.GB_RoleProfile.Text = "ROLE-PROFILE";
-            // 
-            // B_Save
-            // 
-            this.B_Save.FlatStyle = System.Windows.Forms.FlatStyle.System;
-            this.B_Save.Location = new System.Drawing.Point(207,250);
-            this.B_Save.Name = "B_Save";
-            this.B_Save.Size = new System.Drawing.Size(75,30);
-            this.B_Save.TabIndex = 30;
-            this.B_Save.Text = "SAVE";
-            this.B_Save.UseVisualStyleBackColor = false;
-            this.B_Save.Click += new System.EventHandler(this.B_Save_Click);
-            // 
-            // GB_Rights
-            // 
-            this.GB_Rights.Controls.Add(this.CHB_Exclusive3);
-            this.GB_Rights.Controls.Add(this.CHB_Exclusive2);
-            this.GB_Rights.Controls.Add(this.CHB_Exclusive1);
-            this.GB_Rights.Controls.Add(this.CHB_RightConfig);
-            this.GB_Rights.Controls.Add(this.CHB_RightStatus);
-            this.GB_Rights.Controls.Add(this.CHB_RightSwitch);
-            this.GB_Rights.Location = new System.Drawing.Point(6,136);
-            this.GB_Rights.Name = "GB_Rights";
-            this.GB_Rights.Size = new System.Drawing.Size(276,110);
-            this.GB_Rights.TabIndex = 23;
-            this.GB_Rights.TabStop = false;
-            this.GB_Rights.Text = "RIGHTS";
-            // 
-            // CHB_Exclusive3
-            // 
-            this.CHB_Exclusive3.AutoSize = true;
-            this.CHB_Exclusive3.Location = new System.Drawing.Point(140,75);
-            this.CHB_Exclusive3.Name = "CHB_Exclusive3";
-            this.CHB_Exclusive3.Size = new System.Drawing.Size(78,21);
-            this.CHB_Exclusive3.TabIndex = 29;
-            this.CHB_Exclusive3.Tag = "exclusive";
-            this.CHB_Exclusive3.Text = "exclusive";
-            this.CHB_Exclusive3.UseVisualStyleBackColor = true;
-            // 
-            // CHB_Exclusive2
-            // 
-            this.CHB_Exclusive2.AutoSize = true;
-            this.CHB_Exclusive2.Location = new System.Drawing.Point(140,50);
-            this.CHB_Exclusive2.Name = "CHB_Exclusive2";
-            this.CHB_Exclusive2.Size = new System.Drawing.Size(78,21);
-            this.CHB_Exclusive2.TabIndex = 28;
-            this.CHB_Exclusive2.Tag = "exclusive";
-            this.CHB_Exclusive2.Text = "exclusive";
-            this.CHB_Exclusive2.UseVisualStyleBackColor = true;
-            // 
-            // CHB_Exclusive1
-            // 
-            this.CHB_Exclusive1.AutoSize = true;
-            this.CHB_Exclusive1.Location = new System.Drawing.Point(140,25);
-            this.CHB_Exclusive1.Name = "CHB_Exclusive1";
-            this.CHB_Exclusive1.Size = new System.Drawing.Size(78,21);
-            this.CHB_Exclusive1.TabIndex = 27;
-            this.CHB_Exclusive1.Tag = "exclusive";
-            this.CHB_Exclusive1.Text = "exclusive";
-            this.CHB_Exclusive1.UseVisualStyleBackColor = true;
-            // 
-            // CHB_RightConfig
-            // 
-            this.CHB_RightConfig.AutoSize = true;
-            this.CHB_RightConfig.Location = new System.Drawing.Point(10,75);
-            this.CHB_RightConfig.Name = "CHB_RightConfig";
-            this.CHB_RightConfig.Size = new System.Drawing.Size(101,21);
-            this.CHB_RightConfig.TabIndex = 26;
-            this.CHB_RightConfig.Tag = "granted";
-            this.CHB_RightConfig.Text = "config relays";
-            this.CHB_RightConfig.UseVisualStyleBackColor = true;
-            // 
-            // CHB_RightStatus
-            // 
-            this.CHB_RightStatus.AutoSize = true;
-            this.CHB_RightStatus.Location = new System.Drawing.Point(10,50);
-            this.CHB_RightStatus.Name = "CHB_RightStatus";
-            this.CHB_RightStatus.Size = new System.Drawing.Size(116,21);
-            this.CHB_RightStatus.TabIndex = 25;
-            this.CHB_RightStatus.Tag = "granted";
-            this.CHB_RightStatus.Text = "get relay status";
-            this.CHB_RightStatus.UseVisualStyleBackColor = true;
-            // 
-            // CHB_RightSwitch
-            // 
-            this.CHB_RightSwitch.AutoSize = true;
-            this.CHB_RightSwitch.Location = new System.Drawing.Point(10,25);
-            this.CHB_RightSwitch.Name = "CHB_RightSwitch";
-            this.CHB_RightSwitch.Size = new System.Drawing.Size(94,21);
-            this.CHB_RightSwitch.TabIndex = 24;
-            this.CHB_RightSwitch.Tag = "granted";
-            this.CHB_RightSwitch.Text = "switch relay";
-            this.CHB_RightSwitch.UseVisualStyleBackColor = true;
-            // 
-            // CHB_SystemDefined
-            // 
-            this.CHB_SystemDefined.AutoSize = true;
-            this.CHB_SystemDefined.Enabled = false;
-            this.CHB_SystemDefined.Location = new System.Drawing.Point(6,115);
-            this.CHB_SystemDefined.Name = "CHB_SystemDefined";
-            this.CHB_SystemDefined.Size = new System.Drawing.Size(116,21);
-            this.CHB_SystemDefined.TabIndex = 22;
-            this.CHB_SystemDefined.Tag = "system-defined";
-            this.CHB_SystemDefined.Text = "system-defined";
-            this.CHB_SystemDefined.UseVisualStyleBackColor = true;
-            // 
-            // P_Fulluser
-            // 
-            this.P_Fulluser.Controls.Add(this.TB_Description);
-            this.P_Fulluser.Controls.Add(this.label3);
-            this.P_Fulluser.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_Fulluser.Location = new System.Drawing.Point(3,81);
-            this.P_Fulluser.Name = "P_Fulluser";
-            this.P_Fulluser.Size = new System.Drawing.Size(282,30);
-            this.P_Fulluser.TabIndex = 19;
-            // 
-            // TB_Description
-            // 
-            this.TB_Description.AccessibleDescription = "";
-            this.TB_Description.Dock = System.Windows.Forms.DockStyle.Left;
-            this.TB_Description.Location = new System.Drawing.Point(110,0);
-            this.TB_Description.MaxLength = 255;
-            this.TB_Description.Name = "TB_Description";
-            this.TB_Description.Size = new System.Drawing.Size(160,25);
-            this.TB_Description.TabIndex = 21;
-            this.TB_Description.Tag = "description";
-            this.TB_Description.TextChanged += new System.EventHandler(this.TB_Description_TextChanged);
-            // 
-            // label3
-            // 
-            this.label3.Dock = System.Windows.Forms.DockStyle.Left;
-            this.label3.Location = new System.Drawing.Point(0,0);
-            this.label3.Name = "label3";
-            this.label3.Padding = new System.Windows.Forms.Padding(3,5,0,0);
-            this.label3.Size = new System.Drawing.Size(110,30);
-            this.label3.TabIndex = 20;
-            this.label3.Text = "description";
-            // 
-            // P_Pass
-            // 
-            this.P_Pass.Controls.Add(this.TB_Priority);
-            this.P_Pass.Controls.Add(this.label1);
-            this.P_Pass.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_Pass.Location = new System.Drawing.Point(3,51);
-            this.P_Pass.Name = "P_Pass";
-            this.P_Pass.Size = new System.Drawing.Size(282,30);
-            this.P_Pass.TabIndex = 16;
-            // 
-            // TB_Priority
-            // 
-            this.TB_Priority.AccessibleDescription = "password";
-            this.TB_Priority.Dock = System.Windows.Forms.DockStyle.Left;
-            this.TB_Priority.Location = new System.Drawing.Point(110,0);
-            this.TB_Priority.MaxLength = 255;
-            this.TB_Priority.Name = "TB_Priority";
-            this.TB_Priority.Size = new System.Drawing.Size(160,25);
-            this.TB_Priority.TabIndex = 18;
-            this.TB_Priority.Tag = "priority";
-            this.TB_Priority.TextChanged += new System.EventHandler(this.TB_Priority_TextChanged);
-            // 
-            // label1
-            // 
-            this.label1.Dock = System.Windows.Forms.DockStyle.Left;
-            this.label1.Location = new System.Drawing.Point(0,0);
-            this.label1.Name = "label1";
-            this.label1.Padding = new System.Windows.Forms.Padding(3,5,0,0);
-            this.label1.Size = new System.Drawing.Size(110,30);
-            this.label1.TabIndex = 17;
-            this.label1.Text = "priority";
-            // 
-            // P_User
-            // 
-            this.P_User.Controls.Add(this.TB_Rolename);
-            this.P_User.Controls.Add(this.label2);
-            this.P_User.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_User.Location = new System.Drawing.Point(3,21);
-            this.P_User.Name = "P_User";
-            this.P_User.Size = new System.Drawing.Size(282,30);
-            this.P_User.TabIndex = 13;
-            // 
-            // TB_Rolename
-            // 
-            this.TB_Rolename.AccessibleDescription = "user";
-            this.TB_Rolename.Dock = System.Windows.Forms.DockStyle.Left;
-            this.TB_Rolename.Location = new System.Drawing.Point(110,0);
-            this.TB_Rolename.MaxLength = 255;
-            this.TB_Rolename.Name = "TB_Rolename";
-            this.TB_Rolename.Size = new System.Drawing.Size(160,25);
-            this.TB_Rolename.TabIndex = 15;
-            this.TB_Rolename.Tag = "role-name";
-            this.TB_Rolename.TextChanged += new System.EventHandler(this.TB_Rolename_TextChanged);
-            // 
-            // label2
-            // 
-            this.label2.Dock = System.Windows.Forms.DockStyle.Left;
-            this.label2.Location = new System.Drawing.Point(0,0);
-            this.label2.Name = "label2";
-            this.label2.Padding = new System.Windows.Forms.Padding(3,5,0,0);
-            this.label2.Size = new System.Drawing.Size(110,30);
-            this.label2.TabIndex = 14;
-            this.label2.Text = "role-name";
-            // 
-            // GB_RoleList
-            // 
-            this.GB_RoleList.BackColor = System.Drawing.Color.Transparent;
-            this.GB_RoleList.Controls.Add(this.LB_Roles);
-            this.GB_RoleList.Location = new System.Drawing.Point(6,3);
-            this.GB_RoleList.Name = "GB_RoleList";
-            this.GB_RoleList.Size = new System.Drawing.Size(200,285);
-            this.GB_RoleList.TabIndex = 10;
-            this.GB_RoleList.TabStop = false;
-            this.GB_RoleList.Text = "ROLE-LIST";
-            // 
-            // LB_Roles
-            // 
-            this.LB_Roles.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.LB_Roles.Font = new System.Drawing.Font("Segoe UI",9.75F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
-            this.LB_Roles.FormattingEnabled = true;
-            this.LB_Roles.ItemHeight = 17;
-            this.LB_Roles.Location = new System.Drawing.Point(3,21);
-            this.LB_Roles.Name = "LB_Roles";
-            this.LB_Roles.Size = new System.Drawing.Size(194,261);
-            this.LB_Roles.TabIndex = 11;
-            this.LB_Roles.SelectedIndexChanged += new System.EventHandler(this.LB_Roles_SelectedIndexChanged);
-            // 
-            // UCProfileRole
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F,13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.P_Body);
-            this.Controls.Add(this.P_Head);
-            this.Name = "UCProfileRole";
-            this.Size = new System.Drawing.Size(1000,550);
-            this.TabIndexChanged += new System.EventHandler(this.UCProfileRole_TabIndexChanged);
-            this.P_Head.ResumeLayout(false);
-            this.P_Head.PerformLayout();
-            this.P_Menu.ResumeLayout(false);
-            this.P_DeleteRole.ResumeLayout(false);
-            this.P_NewRole.ResumeLayout(false);
-            this.P_GetRoles.ResumeLayout(false);
-            this.P_Body.ResumeLayout(false);
-            this.GB_RoleProfile.ResumeLayout(false);
-            this.GB_RoleProfile.PerformLayout();
-            this.GB_Rights.ResumeLayout(false);
-            this.GB_Rights.PerformLayout();
-            this.P_Fulluser.ResumeLayout(false);
-            this.P_Fulluser.PerformLayout();
-            this.P_Pass.ResumeLayout(false);
-            this.P_Pass.PerformLayout();
-            this.P_User.ResumeLayout(false);
-            this.P_User.PerformLayout();
-            this.GB_RoleList.ResumeLayout(false);
-            this.ResumeLayout(false);
-
-        }
-
-        /// <summary> 
-        /// Required designer variable.
-        /// </summary>
-        private Panel P_Head;
-        private Label L_Title;
-        private Panel P_Menu;
-        private Panel P_DeleteRole;
-        private Button B_DeleteRole;
-        private Panel P_NewRole;
-        private Button B_NewRole;
-        private Panel P_GetRoles;
-        private Button B_GetRoles;
-        private Panel P_Body;
-        private GroupBox GB_RoleList;
-        private ListBox LB_Roles;
-        private GroupBox GB_RoleProfile;
-        private Panel P_Fulluser;
-        private TextBox TB_Description;
-        private Label label3;
-        private Panel P_Pass;
-        private TextBox TB_Priority;
-        private Label label1;
-        private Panel P_User;
-        private TextBox TB_Rolename;
-        private Label label2;
-        private GroupBox GB_Rights;
-        private CheckBox CHB_Exclusive3;
-        private CheckBox CHB_Exclusive2;
-        private CheckBox CHB_Exclusive1;
-        private CheckBox CHB_RightConfig;
-        private CheckBox CHB_RightStatus;
-        private CheckBox CHB_RightSwitch;
-        private CheckBox CHB_SystemDefined;
-        private Button B_Save;
-        private IContainer components = null;
-
-        #endregion
     }
 }
