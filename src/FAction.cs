@@ -141,7 +141,7 @@ namespace ObdeVik
         private Panel P_Head;
         private RichTextBox RTB;
         private Button B_OK;
-        private Label L_TitleExec;
+        private Label L_RelayName;
 
         private ComboBox CB_Duration;
         private NumericUpDown NU_Duration;
@@ -1063,7 +1063,7 @@ namespace ObdeVik
             this.NU_Duration = new System.Windows.Forms.NumericUpDown();
             this.L_Duration = new System.Windows.Forms.Label();
             this.CB_RelayName = new System.Windows.Forms.ComboBox();
-            this.L_TitleExec = new System.Windows.Forms.Label();
+            this.L_RelayName = new System.Windows.Forms.Label();
             this.B_OK = new System.Windows.Forms.Button();
             this.P_DialogResult = new System.Windows.Forms.Panel();
             this.B_Cancel = new System.Windows.Forms.Button();
@@ -2844,7 +2844,7 @@ namespace ObdeVik
             this.P_Head.Controls.Add(this.GB_Execution);
             this.P_Head.Controls.Add(this.GB_Params);
             this.P_Head.Controls.Add(this.CB_RelayName);
-            this.P_Head.Controls.Add(this.L_TitleExec);
+            this.P_Head.Controls.Add(this.L_RelayName);
             this.P_Head.Dock = System.Windows.Forms.DockStyle.Top;
             this.P_Head.Location = new System.Drawing.Point(10, 10);
             this.P_Head.Name = "P_Head";
@@ -3048,17 +3048,17 @@ namespace ObdeVik
             this.CB_RelayName.TabIndex = 2;
             this.CB_RelayName.SelectedIndexChanged += new System.EventHandler(this.CB_RelayName_SelectedIndexChanged);
             // 
-            // L_TitleExec
+            // L_RelayName
             // 
-            this.L_TitleExec.Dock = System.Windows.Forms.DockStyle.Top;
-            this.L_TitleExec.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            this.L_TitleExec.Location = new System.Drawing.Point(0, 0);
-            this.L_TitleExec.Name = "L_TitleExec";
-            this.L_TitleExec.Padding = new System.Windows.Forms.Padding(0, 4, 0, 0);
-            this.L_TitleExec.Size = new System.Drawing.Size(654, 28);
-            this.L_TitleExec.TabIndex = 1;
-            this.L_TitleExec.Tag = "";
-            this.L_TitleExec.Text = "RELAY-NAME:";
+            this.L_RelayName.Dock = System.Windows.Forms.DockStyle.Top;
+            this.L_RelayName.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
+            this.L_RelayName.Location = new System.Drawing.Point(0, 0);
+            this.L_RelayName.Name = "L_RelayName";
+            this.L_RelayName.Padding = new System.Windows.Forms.Padding(0, 4, 0, 0);
+            this.L_RelayName.Size = new System.Drawing.Size(654, 28);
+            this.L_RelayName.TabIndex = 1;
+            this.L_RelayName.Tag = "";
+            this.L_RelayName.Text = "RELAY-NAME:";
             // 
             // B_OK
             // 

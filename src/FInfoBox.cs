@@ -11,7 +11,7 @@ namespace ObdeVik
         public FInfoBox()
         {
             InitializeComponent();
-            L_Name.Text = FileIO.APP_NAME_AND_VERISON;
+            L_Name.Text = FileIO.APP_NAME_AND_VERSION;
         }
 
         private void B_OK_Click(object sender, EventArgs e)

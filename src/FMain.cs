@@ -79,7 +79,7 @@ namespace ObdeVik
         {
             InitializeComponent();
             this.DoubleBufferRecursive(true);
-            this.Text = FileIO.APP_NAME_AND_VERISON;
+            this.Text = FileIO.APP_NAME_AND_VERSION;
             // The store directory must exist before FMain_Load opens settings.db inside it.
             FileIO.CheckOrCreateDir(FileIO.PATH_STORE);
         }

@@ -111,7 +111,7 @@ namespace ObdeVik
             this.B_CurrentTime.TabIndex = 9;
             this.B_CurrentTime.Text = "GET TIME FROM HOST";
             this.B_CurrentTime.UseVisualStyleBackColor = true;
-            this.B_CurrentTime.Click += new System.EventHandler(this.button1_Click);
+            this.B_CurrentTime.Click += new System.EventHandler(this.B_CurrentTime_Click);
             // 
             // panel3
             // 

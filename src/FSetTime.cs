@@ -30,7 +30,7 @@ namespace ObdeVik
             Close();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void B_CurrentTime_Click(object sender, EventArgs e)
         {
             // DateTime.Now is host local time. Only the local picker is filled; the UTC picker
             // stays hidden.

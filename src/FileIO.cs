@@ -14,7 +14,7 @@ namespace ObdeVik
             ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(Assembly.GetExecutingAssembly(), typeof(AssemblyTitleAttribute))).Title;
 
         /// <summary>Title and version, e.g. "ObdeVik 1.0.0"; the caption of the main window.</summary>
-        public static readonly string APP_NAME_AND_VERISON =
+        public static readonly string APP_NAME_AND_VERSION =
             APP_ATTRIBUTE_TITLE + " " + Assembly.GetExecutingAssembly().GetName().Version.ToString(3);
 
         /// <summary>

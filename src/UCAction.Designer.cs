@@ -64,7 +64,7 @@ namespace ObdeVik
             this.P_Set = new System.Windows.Forms.Panel();
             this.B_SET = new System.Windows.Forms.Button();
             this.P_Get = new System.Windows.Forms.Panel();
-            this.L_EVP = new System.Windows.Forms.Label();
+            this.L_Id = new System.Windows.Forms.Label();
             this.GB_Actions.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DGV)).BeginInit();
             this.P_ActionMenu.SuspendLayout();
@@ -594,7 +594,7 @@ namespace ObdeVik
             // P_Get
             // 
             this.P_Get.Controls.Add(this.CB_SWT);
-            this.P_Get.Controls.Add(this.L_EVP);
+            this.P_Get.Controls.Add(this.L_Id);
             this.P_Get.Dock = System.Windows.Forms.DockStyle.Left;
             this.P_Get.Location = new System.Drawing.Point(0, 0);
             this.P_Get.Margin = new System.Windows.Forms.Padding(0);
@@ -603,16 +603,16 @@ namespace ObdeVik
             this.P_Get.Size = new System.Drawing.Size(120, 38);
             this.P_Get.TabIndex = 3;
             // 
-            // L_EVP
+            // L_Id
             // 
-            this.L_EVP.Dock = System.Windows.Forms.DockStyle.Top;
-            this.L_EVP.ForeColor = System.Drawing.Color.White;
-            this.L_EVP.Location = new System.Drawing.Point(0, 0);
-            this.L_EVP.Margin = new System.Windows.Forms.Padding(0);
-            this.L_EVP.Name = "L_EVP";
-            this.L_EVP.Size = new System.Drawing.Size(120, 15);
-            this.L_EVP.TabIndex = 4;
-            this.L_EVP.Text = "ID:";
+            this.L_Id.Dock = System.Windows.Forms.DockStyle.Top;
+            this.L_Id.ForeColor = System.Drawing.Color.White;
+            this.L_Id.Location = new System.Drawing.Point(0, 0);
+            this.L_Id.Margin = new System.Windows.Forms.Padding(0);
+            this.L_Id.Name = "L_Id";
+            this.L_Id.Size = new System.Drawing.Size(120, 15);
+            this.L_Id.TabIndex = 4;
+            this.L_Id.Text = "ID:";
             // 
             // UCAction
             // 
@@ -657,7 +657,7 @@ namespace ObdeVik
         private System.Windows.Forms.Button B_SET;
         private System.Windows.Forms.Panel P_Get;
         private System.Windows.Forms.ComboBox CB_SWT;
-        private System.Windows.Forms.Label L_EVP;
+        private System.Windows.Forms.Label L_Id;
         private System.Windows.Forms.Panel P_ProfileHead;
         private System.Windows.Forms.Panel P_ValidFrom;
         private System.Windows.Forms.Label L_ValidFrom;

@@ -41,8 +41,8 @@ namespace ObdeVik
       this.B_Refresh = new System.Windows.Forms.Button();
       this.P_Body = new System.Windows.Forms.Panel();
       this.DGV = new System.Windows.Forms.DataGridView();
-      this.colDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
-      this.colText = new System.Windows.Forms.DataGridViewTextBoxColumn();
+      this.colParameter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+      this.colValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
       this.toolTip = new System.Windows.Forms.ToolTip(this.components);
       this.P_Head.SuspendLayout();
       this.P_Menu.SuspendLayout();
@@ -153,8 +153,8 @@ namespace ObdeVik
       this.DGV.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
       this.DGV.ColumnHeadersVisible = false;
       this.DGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colDate,
-            this.colText});
+            this.colParameter,
+            this.colValue});
       dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
       dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
       dataGridViewCellStyle2.Font = new System.Drawing.Font("MS Reference Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -183,25 +183,25 @@ namespace ObdeVik
       this.DGV.TabIndex = 18;
       this.DGV.Tag = "";
       // 
-      // colDate
+      // colParameter
       // 
       dataGridViewCellStyle4.BackColor = System.Drawing.Color.Silver;
-      this.colDate.DefaultCellStyle = dataGridViewCellStyle4;
-      this.colDate.FillWeight = 15F;
-      this.colDate.HeaderText = "Parameter";
-      this.colDate.Name = "colDate";
-      this.colDate.ReadOnly = true;
-      this.colDate.ToolTipText = "Test text";
-      this.colDate.Width = 200;
+      this.colParameter.DefaultCellStyle = dataGridViewCellStyle4;
+      this.colParameter.FillWeight = 15F;
+      this.colParameter.HeaderText = "Parameter";
+      this.colParameter.Name = "colParameter";
+      this.colParameter.ReadOnly = true;
+      this.colParameter.ToolTipText = "Test text";
+      this.colParameter.Width = 200;
       // 
-      // colText
+      // colValue
       // 
-      this.colText.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-      this.colText.FillWeight = 30F;
-      this.colText.HeaderText = "Value";
-      this.colText.Name = "colText";
-      this.colText.ReadOnly = true;
-      this.colText.ToolTipText = "bla";
+      this.colValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+      this.colValue.FillWeight = 30F;
+      this.colValue.HeaderText = "Value";
+      this.colValue.Name = "colValue";
+      this.colValue.ReadOnly = true;
+      this.colValue.ToolTipText = "bla";
       // 
       // toolTip
       // 
@@ -244,8 +244,8 @@ namespace ObdeVik
     private System.Windows.Forms.Button B_Refresh;
     private System.Windows.Forms.Panel P_Body;
     private System.Windows.Forms.DataGridView DGV;
-    private System.Windows.Forms.DataGridViewTextBoxColumn colDate;
-    private System.Windows.Forms.DataGridViewTextBoxColumn colText;
+    private System.Windows.Forms.DataGridViewTextBoxColumn colParameter;
+    private System.Windows.Forms.DataGridViewTextBoxColumn colValue;
     private System.Windows.Forms.ToolTip toolTip;
   }
 }

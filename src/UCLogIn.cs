@@ -242,19 +242,19 @@ namespace ObdeVik
                     try
                     {
                         byte[] values = BitConverter.GetBytes(value);
-                        byte[] values1 = new byte[5];
+                        byte[] tailBytes = new byte[5];
 
                         // BitConverter gives the least significant byte first on little-endian
-                        // machines, so this copies values[0..3] into values1[4..1] in reverse
-                        // order. values1[0] stays zero. Bytes above the low four are dropped, so
+                        // machines, so this copies values[0..3] into tailBytes[4..1] in reverse
+                        // order. tailBytes[0] stays zero. Bytes above the low four are dropped, so
                         // 4294967296 gives the same tail as 0, and a negative number gives its
                         // two's-complement low bytes.
                         for (int i = 4; i > 0; i--)
                         {
-                            values1[i] = values[4 - i];
+                            tailBytes[i] = values[4 - i];
                         }
 
-                        hex = "0E444E54" + values1.AsHex(true);
+                        hex = "0E444E54" + tailBytes.AsHex(true);
                     }
                     catch (Exception ex)
                     {

@@ -124,13 +124,13 @@ namespace ObdeVik
             this.CHB_RightStatus = new System.Windows.Forms.CheckBox();
             this.CHB_RightSwitch = new System.Windows.Forms.CheckBox();
             this.CHB_SystemDefined = new System.Windows.Forms.CheckBox();
-            this.P_Fulluser = new System.Windows.Forms.Panel();
+            this.P_Description = new System.Windows.Forms.Panel();
             this.TB_Description = new System.Windows.Forms.TextBox();
             this.label3 = new System.Windows.Forms.Label();
-            this.P_Pass = new System.Windows.Forms.Panel();
+            this.P_Priority = new System.Windows.Forms.Panel();
             this.TB_Priority = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.P_User = new System.Windows.Forms.Panel();
+            this.P_Rolename = new System.Windows.Forms.Panel();
             this.TB_Rolename = new System.Windows.Forms.TextBox();
             this.label2 = new System.Windows.Forms.Label();
             this.GB_RoleList = new System.Windows.Forms.GroupBox();
@@ -143,9 +143,9 @@ namespace ObdeVik
             this.P_Body.SuspendLayout();
             this.GB_RoleProfile.SuspendLayout();
             this.GB_Rights.SuspendLayout();
-            this.P_Fulluser.SuspendLayout();
-            this.P_Pass.SuspendLayout();
-            this.P_User.SuspendLayout();
+            this.P_Description.SuspendLayout();
+            this.P_Priority.SuspendLayout();
+            this.P_Rolename.SuspendLayout();
             this.GB_RoleList.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -281,9 +281,9 @@ namespace ObdeVik
             this.GB_RoleProfile.Controls.Add(this.B_Save);
             this.GB_RoleProfile.Controls.Add(this.GB_Rights);
             this.GB_RoleProfile.Controls.Add(this.CHB_SystemDefined);
-            this.GB_RoleProfile.Controls.Add(this.P_Fulluser);
-            this.GB_RoleProfile.Controls.Add(this.P_Pass);
-            this.GB_RoleProfile.Controls.Add(this.P_User);
+            this.GB_RoleProfile.Controls.Add(this.P_Description);
+            this.GB_RoleProfile.Controls.Add(this.P_Priority);
+            this.GB_RoleProfile.Controls.Add(this.P_Rolename);
             this.GB_RoleProfile.Enabled = false;
             this.GB_RoleProfile.Font = new System.Drawing.Font("Segoe UI",9.75F,System.Drawing.FontStyle.Regular,System.Drawing.GraphicsUnit.Point,((byte)(0)));
             this.GB_RoleProfile.Location = new System.Drawing.Point(210,3);
@@ -397,15 +397,15 @@ namespace ObdeVik
             this.CHB_SystemDefined.Text = "system-defined";
             this.CHB_SystemDefined.UseVisualStyleBackColor = true;
             // 
-            // P_Fulluser
+            // P_Description
             // 
-            this.P_Fulluser.Controls.Add(this.TB_Description);
-            this.P_Fulluser.Controls.Add(this.label3);
-            this.P_Fulluser.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_Fulluser.Location = new System.Drawing.Point(3,81);
-            this.P_Fulluser.Name = "P_Fulluser";
-            this.P_Fulluser.Size = new System.Drawing.Size(282,30);
-            this.P_Fulluser.TabIndex = 19;
+            this.P_Description.Controls.Add(this.TB_Description);
+            this.P_Description.Controls.Add(this.label3);
+            this.P_Description.Dock = System.Windows.Forms.DockStyle.Top;
+            this.P_Description.Location = new System.Drawing.Point(3,81);
+            this.P_Description.Name = "P_Description";
+            this.P_Description.Size = new System.Drawing.Size(282,30);
+            this.P_Description.TabIndex = 19;
             // 
             // TB_Description
             // 
@@ -429,15 +429,15 @@ namespace ObdeVik
             this.label3.TabIndex = 20;
             this.label3.Text = "description";
             // 
-            // P_Pass
+            // P_Priority
             // 
-            this.P_Pass.Controls.Add(this.TB_Priority);
-            this.P_Pass.Controls.Add(this.label1);
-            this.P_Pass.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_Pass.Location = new System.Drawing.Point(3,51);
-            this.P_Pass.Name = "P_Pass";
-            this.P_Pass.Size = new System.Drawing.Size(282,30);
-            this.P_Pass.TabIndex = 16;
+            this.P_Priority.Controls.Add(this.TB_Priority);
+            this.P_Priority.Controls.Add(this.label1);
+            this.P_Priority.Dock = System.Windows.Forms.DockStyle.Top;
+            this.P_Priority.Location = new System.Drawing.Point(3,51);
+            this.P_Priority.Name = "P_Priority";
+            this.P_Priority.Size = new System.Drawing.Size(282,30);
+            this.P_Priority.TabIndex = 16;
             // 
             // TB_Priority
             // 
@@ -461,15 +461,15 @@ namespace ObdeVik
             this.label1.TabIndex = 17;
             this.label1.Text = "priority";
             // 
-            // P_User
+            // P_Rolename
             // 
-            this.P_User.Controls.Add(this.TB_Rolename);
-            this.P_User.Controls.Add(this.label2);
-            this.P_User.Dock = System.Windows.Forms.DockStyle.Top;
-            this.P_User.Location = new System.Drawing.Point(3,21);
-            this.P_User.Name = "P_User";
-            this.P_User.Size = new System.Drawing.Size(282,30);
-            this.P_User.TabIndex = 13;
+            this.P_Rolename.Controls.Add(this.TB_Rolename);
+            this.P_Rolename.Controls.Add(this.label2);
+            this.P_Rolename.Dock = System.Windows.Forms.DockStyle.Top;
+            this.P_Rolename.Location = new System.Drawing.Point(3,21);
+            this.P_Rolename.Name = "P_Rolename";
+            this.P_Rolename.Size = new System.Drawing.Size(282,30);
+            this.P_Rolename.TabIndex = 13;
             // 
             // TB_Rolename
             // 
@@ -536,12 +536,12 @@ namespace ObdeVik
             this.GB_RoleProfile.PerformLayout();
             this.GB_Rights.ResumeLayout(false);
             this.GB_Rights.PerformLayout();
-            this.P_Fulluser.ResumeLayout(false);
-            this.P_Fulluser.PerformLayout();
-            this.P_Pass.ResumeLayout(false);
-            this.P_Pass.PerformLayout();
-            this.P_User.ResumeLayout(false);
-            this.P_User.PerformLayout();
+            this.P_Description.ResumeLayout(false);
+            this.P_Description.PerformLayout();
+            this.P_Priority.ResumeLayout(false);
+            this.P_Priority.PerformLayout();
+            this.P_Rolename.ResumeLayout(false);
+            this.P_Rolename.PerformLayout();
             this.GB_RoleList.ResumeLayout(false);
             this.ResumeLayout(false);
 
@@ -563,13 +563,13 @@ namespace ObdeVik
         private GroupBox GB_RoleList;
         private ListBox LB_Roles;
         private GroupBox GB_RoleProfile;
-        private Panel P_Fulluser;
+        private Panel P_Description;
         private TextBox TB_Description;
         private Label label3;
-        private Panel P_Pass;
+        private Panel P_Priority;
         private TextBox TB_Priority;
         private Label label1;
-        private Panel P_User;
+        private Panel P_Rolename;
         private TextBox TB_Rolename;
         private Label label2;
         private GroupBox GB_Rights;

@@ -67,10 +67,10 @@ namespace ObdeVik
         void UpdateViewRoles()
         {
             LB_Roles.Items.Clear();
-            XmlNodeList userlist = lastXml.DocumentElement.GetElementsByTagName( "reflection" );
-            foreach ( XmlNode user in userlist )
+            XmlNodeList rolelist = lastXml.DocumentElement.GetElementsByTagName( "reflection" );
+            foreach ( XmlNode role in rolelist )
             {
-                foreach ( XmlAttribute attr in user.Attributes )
+                foreach ( XmlAttribute attr in role.Attributes )
                 {
                     if ( attr.Name == "id" )
                         LB_Roles.Items.Add( attr.Value );

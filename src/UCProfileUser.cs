@@ -251,13 +251,13 @@ namespace ObdeVik
             XmlElement root = lastXml.DocumentElement;
 
             // create nodes
-            XmlNode n_usERManagement = XmlIO.AppendNodeWithAttr(root, "usermanagement", "",
+            XmlNode n_userManagement = XmlIO.AppendNodeWithAttr(root, "usermanagement", "",
                 new Dictionary<string, string> {
                     {"rev","1" },
                     {"id","newuser" }
                 }, false);
-            XmlIO.AppendNode(n_usERManagement, "description", "generic LSG USER Profile", false);
-            XmlNode n_profile = XmlIO.AppendNodeWithAttr(n_usERManagement, "user-profile", "",
+            XmlIO.AppendNode(n_userManagement, "description", "generic LSG USER Profile", false);
+            XmlNode n_profile = XmlIO.AppendNodeWithAttr(n_userManagement, "user-profile", "",
                 new Dictionary<string, string> {
                     {"rev","1" }
                 },

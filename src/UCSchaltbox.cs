@@ -120,13 +120,13 @@ namespace ObdeVik
 		private Label L_TitleTasks;
 		private DataGridView DGV;
 		private DataGridViewTextBoxColumn colIndex;
-		private DataGridViewTextBoxColumn colDate;
-		private DataGridViewTextBoxColumn colText;
-		private DataGridViewTextBoxColumn colHeader;
-		private DataGridViewTextBoxColumn colCode;
-		private DataGridViewTextBoxColumn colContent;
-		private DataGridViewTextBoxColumn Column1;
-		private DataGridViewTextBoxColumn Column2;
+		private DataGridViewTextBoxColumn colRelayName;
+		private DataGridViewTextBoxColumn colStateName;
+		private DataGridViewTextBoxColumn colRelayCommand;
+		private DataGridViewTextBoxColumn colPriority;
+		private DataGridViewTextBoxColumn colActivationTime;
+		private DataGridViewTextBoxColumn colEndTime;
+		private DataGridViewTextBoxColumn colInfinite;
 		private Button B_ResizeDirect;
 		private Splitter splitter1;
 		private Panel P_Rest;
@@ -261,7 +261,7 @@ namespace ObdeVik
 			AppendRelayNode(tr.Tag.ToString(), xNode, state, prio, duration, delay);
 		}
 		
-		void UCSystem_TabIndexChanged(object sender, EventArgs e)
+		void UCSchaltbox_TabIndexChanged(object sender, EventArgs e)
 		{
 			reqMgr.End(parent.tlsMgr.IsTimeout);
 		}
@@ -923,13 +923,13 @@ namespace ObdeVik
 			this.P_Tasks = new Panel();
 			this.DGV = new DataGridView();
 			this.colIndex = new DataGridViewTextBoxColumn();
-			this.colDate = new DataGridViewTextBoxColumn();
-			this.colText = new DataGridViewTextBoxColumn();
-			this.colHeader = new DataGridViewTextBoxColumn();
-			this.colCode = new DataGridViewTextBoxColumn();
-			this.colContent = new DataGridViewTextBoxColumn();
-			this.Column1 = new DataGridViewTextBoxColumn();
-			this.Column2 = new DataGridViewTextBoxColumn();
+			this.colRelayName = new DataGridViewTextBoxColumn();
+			this.colStateName = new DataGridViewTextBoxColumn();
+			this.colRelayCommand = new DataGridViewTextBoxColumn();
+			this.colPriority = new DataGridViewTextBoxColumn();
+			this.colActivationTime = new DataGridViewTextBoxColumn();
+			this.colEndTime = new DataGridViewTextBoxColumn();
+			this.colInfinite = new DataGridViewTextBoxColumn();
 			this.B_ResizeTasks = new Button();
 			this.L_TitleTasks = new Label();
 			this.splitter1 = new Splitter();
@@ -1526,13 +1526,13 @@ namespace ObdeVik
 			this.DGV.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
 			this.DGV.Columns.AddRange(new DataGridViewColumn[] {
 				this.colIndex,
-				this.colDate,
-				this.colText,
-				this.colHeader,
-				this.colCode,
-				this.colContent,
-				this.Column1,
-				this.Column2});
+				this.colRelayName,
+				this.colStateName,
+				this.colRelayCommand,
+				this.colPriority,
+				this.colActivationTime,
+				this.colEndTime,
+				this.colInfinite});
 			this.DGV.Location = new Point(0, 18);
 			this.DGV.Name = "DGV";
 			this.DGV.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.None;
@@ -1554,50 +1554,50 @@ namespace ObdeVik
 			this.colIndex.ToolTipText = "Index";
 			this.colIndex.Width = 50;
 			// 
-			// colDate
+			// colRelayName
 			// 
-			this.colDate.FillWeight = 15F;
-			this.colDate.HeaderText = "RelayName";
-			this.colDate.Name = "colDate";
-			this.colDate.ToolTipText = "RelayName";
+			this.colRelayName.FillWeight = 15F;
+			this.colRelayName.HeaderText = "RelayName";
+			this.colRelayName.Name = "colRelayName";
+			this.colRelayName.ToolTipText = "RelayName";
 			// 
-			// colText
+			// colStateName
 			// 
-			this.colText.FillWeight = 30F;
-			this.colText.HeaderText = "StateName";
-			this.colText.Name = "colText";
+			this.colStateName.FillWeight = 30F;
+			this.colStateName.HeaderText = "StateName";
+			this.colStateName.Name = "colStateName";
 			// 
-			// colHeader
+			// colRelayCommand
 			// 
-			this.colHeader.FillWeight = 15F;
-			this.colHeader.HeaderText = "RelayCommand";
-			this.colHeader.Name = "colHeader";
+			this.colRelayCommand.FillWeight = 15F;
+			this.colRelayCommand.HeaderText = "RelayCommand";
+			this.colRelayCommand.Name = "colRelayCommand";
 			// 
-			// colCode
+			// colPriority
 			// 
-			this.colCode.FillWeight = 5F;
-			this.colCode.HeaderText = "Priority";
-			this.colCode.Name = "colCode";
-			this.colCode.Width = 60;
+			this.colPriority.FillWeight = 5F;
+			this.colPriority.HeaderText = "Priority";
+			this.colPriority.Name = "colPriority";
+			this.colPriority.Width = 60;
 			// 
-			// colContent
+			// colActivationTime
 			// 
-			this.colContent.FillWeight = 30F;
-			this.colContent.HeaderText = "ActivationTime";
-			this.colContent.Name = "colContent";
-			this.colContent.Width = 150;
+			this.colActivationTime.FillWeight = 30F;
+			this.colActivationTime.HeaderText = "ActivationTime";
+			this.colActivationTime.Name = "colActivationTime";
+			this.colActivationTime.Width = 150;
 			// 
-			// Column1
+			// colEndTime
 			// 
-			this.Column1.HeaderText = "EndTime";
-			this.Column1.Name = "Column1";
-			this.Column1.Width = 150;
+			this.colEndTime.HeaderText = "EndTime";
+			this.colEndTime.Name = "colEndTime";
+			this.colEndTime.Width = 150;
 			// 
-			// Column2
+			// colInfinite
 			// 
-			this.Column2.HeaderText = "Infinite";
-			this.Column2.Name = "Column2";
-			this.Column2.Width = 60;
+			this.colInfinite.HeaderText = "Infinite";
+			this.colInfinite.Name = "colInfinite";
+			this.colInfinite.Width = 60;
 			// 
 			// B_ResizeTasks
 			// 
@@ -2355,7 +2355,7 @@ namespace ObdeVik
 			this.Controls.Add(this.P_Head);
 			this.Name = "UCSchaltbox";
 			this.Size = new Size(1000, 550);
-			this.TabIndexChanged += new EventHandler(this.UCSystem_TabIndexChanged);
+			this.TabIndexChanged += new EventHandler(this.UCSchaltbox_TabIndexChanged);
 			this.Leave += new EventHandler(this.UCSchaltbox_Leave);
 			this.Resize += new EventHandler(this.UCSchaltbox_Resize);
 			this.P_Body.ResumeLayout(false);

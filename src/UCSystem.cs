@@ -536,8 +536,8 @@ namespace ObdeVik
         private System.Windows.Forms.DataGridView DGVstati;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn2;
         private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn3;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colDate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colText;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colParameter;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colValue;
         private System.Windows.Forms.Panel P_Selftest;
         private System.Windows.Forms.Button B_Selftest;
         private System.Windows.Forms.Panel P_Upload;
@@ -570,8 +570,8 @@ namespace ObdeVik
             this.dataGridViewTextBoxColumn2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dataGridViewTextBoxColumn3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.DGVsystem = new System.Windows.Forms.DataGridView();
-            this.colDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colText = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colParameter = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colValue = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.P_Head = new System.Windows.Forms.Panel();
             this.L_Title = new System.Windows.Forms.Label();
             this.P_Menu = new System.Windows.Forms.Panel();
@@ -709,8 +709,8 @@ namespace ObdeVik
             this.DGVsystem.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.DGVsystem.ColumnHeadersVisible = false;
             this.DGVsystem.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colDate,
-            this.colText});
+            this.colParameter,
+            this.colValue});
             dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle6.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle6.Font = new System.Drawing.Font("MS Reference Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
@@ -739,25 +739,25 @@ namespace ObdeVik
             this.DGVsystem.TabIndex = 17;
             this.DGVsystem.Tag = "";
             // 
-            // colDate
+            // colParameter
             // 
             dataGridViewCellStyle8.BackColor = System.Drawing.Color.Silver;
-            this.colDate.DefaultCellStyle = dataGridViewCellStyle8;
-            this.colDate.FillWeight = 15F;
-            this.colDate.HeaderText = "Parameter";
-            this.colDate.Name = "colDate";
-            this.colDate.ReadOnly = true;
-            this.colDate.ToolTipText = "Test text";
-            this.colDate.Width = 110;
+            this.colParameter.DefaultCellStyle = dataGridViewCellStyle8;
+            this.colParameter.FillWeight = 15F;
+            this.colParameter.HeaderText = "Parameter";
+            this.colParameter.Name = "colParameter";
+            this.colParameter.ReadOnly = true;
+            this.colParameter.ToolTipText = "Test text";
+            this.colParameter.Width = 110;
             // 
-            // colText
+            // colValue
             // 
-            this.colText.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colText.FillWeight = 30F;
-            this.colText.HeaderText = "Value";
-            this.colText.Name = "colText";
-            this.colText.ReadOnly = true;
-            this.colText.ToolTipText = "bla";
+            this.colValue.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this.colValue.FillWeight = 30F;
+            this.colValue.HeaderText = "Value";
+            this.colValue.Name = "colValue";
+            this.colValue.ReadOnly = true;
+            this.colValue.ToolTipText = "bla";
             // 
             // P_Head
             // 

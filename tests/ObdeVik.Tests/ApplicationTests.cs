@@ -115,7 +115,7 @@ namespace ObdeVik.Tests
                 h.Menu(main, "MenuInfo", modal: true);
                 FInfoBox box = h.Window<FInfoBox>();
                 string name = h.Run(() => Harness.Find<Label>(box, "L_Name").Text);
-                Assert.Equal(FileIO.APP_NAME_AND_VERISON, name);
+                Assert.Equal(FileIO.APP_NAME_AND_VERSION, name);
                 Assert.Matches(@"^\S.* \d+\.\d+\.\d+$", name);
                 h.Run(() => Harness.Find<Button>(box, "B_OK").PerformClick());
                 Assert.True(h.WaitFor(() => !box.Visible));
