@@ -406,7 +406,7 @@ namespace ObdeVik
                 if (t == "*")
                 {
                     // "*" covers min up to max - 1.
-                    for (int i = min, max_t = max; i < max_t; i++)
+                    for (int i = min; i < max; i++)
                         if (!ret.Contains(i)) ret.Add(i);
                 }
 
@@ -634,7 +634,6 @@ namespace ObdeVik
         private bool CalculateNextExecDate(List<int> lMin, List<int> lHour, List<int> lDay, List<int> lMonth, List<int> lWeek)
         {
             if (lMin == null || lHour == null || lDay == null || lMonth == null || lWeek == null) return false;
-            string sD;
             DateTime d = DateTime.Now;
             try
             {
@@ -693,9 +692,8 @@ namespace ObdeVik
                     }
 
                     // print show corresponding weekday, date and time
-                    sD = d.DayOfWeek.ToString();
                     // Same layout as the picker format yyyy-MM-dd HH:mm.
-                    RTB.Text += sD + " " + d.ToString("yyyy-MM-dd HH:mm") + "\n";
+                    RTB.Text += d.DayOfWeek + " " + d.ToString("yyyy-MM-dd HH:mm") + "\n";
                     // Moves past the printed minute so the next pass finds a later time.
                     d = d.AddMinutes(1);
                 }

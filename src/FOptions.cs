@@ -15,8 +15,8 @@ namespace ObdeVik
             TB_LogDBPath.Text = logdbPath;
             // Assigning a stored value outside the designer ranges (timeout 20 to 600, series 1 to
             // 10000) makes NumericUpDown throw.
-            NUD_Timeout.Value = (decimal)sysDB.GetLongSetting(colOptions.tlstimeout);
-            NUD_MaxSeries.Value = (decimal)sysDB.GetLongSetting(colOptions.maxseries);
+            NUD_Timeout.Value = sysDB.GetLongSetting(colOptions.tlstimeout);
+            NUD_MaxSeries.Value = sysDB.GetLongSetting(colOptions.maxseries);
             CHB_ToolTip.Checked = sysDB.GetBoolSetting(colOptions.sensetooltip);
             CHB_UserProfileExtended.Checked = sysDB.GetBoolSetting(colOptions.fullaccessuser);
             CHB_RoleProfile.Checked = sysDB.GetBoolSetting(colOptions.fullaccessrole);

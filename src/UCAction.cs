@@ -490,7 +490,7 @@ namespace ObdeVik
             {
                 // Only dd.MM.yyyy in invariant culture passes: two-digit day and month, four-digit
                 // year. The parsed value itself is discarded.
-                System.DateTime d = System.DateTime.ParseExact(tb.Text, "dd.MM.yyyy", CultureInfo.InvariantCulture);
+                DateTime.ParseExact(tb.Text, "dd.MM.yyyy", CultureInfo.InvariantCulture);
                 tb.BackColor = Color.White;
             }
             catch
