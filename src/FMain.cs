@@ -7,8 +7,6 @@ namespace ObdeVik
     using System.Drawing;
     using System.Text.RegularExpressions;
 
-    using OpenSSL.Core;
-
 
     // ------------------------------------------------------------------------
 

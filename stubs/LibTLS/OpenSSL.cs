@@ -1,5 +1,5 @@
 // Replacement for the missing library OpenSSL.NET, written for this project. Only what the
-// callers use: Library.Init() and the namespace OpenSSL.Core.
+// callers use: Library.Init().
 
 namespace OpenSSL
 {
@@ -11,15 +11,5 @@ namespace OpenSSL
         public static void Init()
         {
         }
-    }
-}
-
-namespace OpenSSL.Core
-{
-    /// <summary>
-    /// Keeps the namespace present so that "using OpenSSL.Core;" resolves.
-    /// </summary>
-    internal static class Placeholder
-    {
     }
 }
